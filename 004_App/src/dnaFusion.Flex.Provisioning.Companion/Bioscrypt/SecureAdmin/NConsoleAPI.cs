@@ -1,0 +1,3 @@
+namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
+{
+}

@@ -1,0 +1,14 @@
+using PrilaRio.dnaFusion.Flex.V1;
+using PrilaRio.dnaFusion.Silverlight.ViewModels;
+using Telerik.Windows.Controls;
+
+namespace PrilaRio.dnaFusion.Silverlight
+{
+    public class MonitorPointGroupCollection : BaseCollection<MonitorPointGroupModel>
+    {
+        public MonitorPointGroupCollection(ControllerViewModel parent, System.Action<RadTreeViewItem> populate)
+            : base(parent, populate)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrilaRio.dnaFusion.Silverlight {
+    public interface IPollingReset {
+        void Reset();
+    }
+    public interface IPersonnelTreeModel {
+        void SetVirtualItemCount();
+        int MemberCount { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace PrilaRio.dnaFusion.Operators
+{
+   public class ControlPermissions
+   {
+      public bool IsVisible { get; set; }
+      public bool IsEnabled { get; set; }
+   }
+}

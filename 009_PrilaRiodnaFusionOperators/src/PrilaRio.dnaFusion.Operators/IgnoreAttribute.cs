@@ -1,0 +1,26 @@
+using System;
+
+namespace PrilaRio.dnaFusion.Operators
+{
+    [AttributeUsageAttribute(AttributeTargets.Enum, AllowMultiple = false, Inherited = true)]
+    public class IgnoreAttribute : Attribute
+    {
+        //  Constructors  -------------------------------------------------
+        public IgnoreAttribute() : base()
+        {
+        }
+
+        public IgnoreAttribute(String reason) : base()
+        {
+            this.Reason = reason;
+        }
+
+
+        //  Properties  ---------------------------------------------------
+        public String Reason
+        {
+            get;
+            set;
+        }
+    }
+}

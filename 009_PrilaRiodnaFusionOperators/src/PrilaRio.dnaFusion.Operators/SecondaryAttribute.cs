@@ -1,0 +1,19 @@
+using System;
+
+namespace PrilaRio.dnaFusion.Operators
+{
+    [AttributeUsageAttribute(AttributeTargets.Enum, AllowMultiple = false, Inherited = true)]
+    public class SecondaryAttribute : Attribute
+    {
+        public SecondaryAttribute(UserRights right) : base()
+        {
+            Right = right;
+        }
+
+        public UserRights Right
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Silverlight
+{
+    public interface ISelectionText
+    {
+        string SelectionText { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FlexAPI
+{
+    public enum DevicePlatform
+    {
+        iOS,
+        Android,
+        Windows,
+        Silverlight,
+    }
+}

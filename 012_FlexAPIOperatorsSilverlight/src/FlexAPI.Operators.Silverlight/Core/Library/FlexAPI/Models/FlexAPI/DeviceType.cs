@@ -1,0 +1,10 @@
+namespace FlexAPI
+{
+    public enum DeviceType
+    {
+        Phone,
+        Tablet,
+        Web,
+        NotSpecified,
+    }
+}

@@ -1,0 +1,12 @@
+using System.Reflection;
+
+namespace PrilaRio.dnaFusion.Flex.V1
+{
+    [Obfuscation(Exclude = true)]
+    public enum DNAAlarmSetting
+    {
+        Global,
+        Local,
+        None
+    }
+}

@@ -1,0 +1,58 @@
+using System.Reflection;
+
+namespace PrilaRio.dnaFusion.Flex.V1
+{
+    [Obfuscation(Exclude = true)]
+    public enum CommandCode
+    {
+        Reset,
+        Time,
+        TranIndex,
+        AdbCard,
+        AdbCard32,
+        AdbCard32Dbl,
+        AdbCardI64,
+        AdbCardI64DT,
+        AdbCardI64DTic32,
+        AdbCardI64DTic32A128,
+        CardDelete,
+        CardDeleteDbl,
+        CardDeleteI64,
+        MpMask,
+        CpCtl,
+        AcrMode,
+        ForcedOpenMask,
+        HeldOpenMask,
+        Unlock,
+        Procedure,
+        TVCommand,
+        TzCommand,
+        AcrLedMode,
+        OemCode,
+        Password,
+        ScpID,
+        ApbFreePass,
+        ApbFreePassDbl,
+        ApbFreePassI64,
+        HexOut,
+        MpgSet,
+        AreaSet,
+        UseLimit,
+        UseLimitDbl,
+        UseLimitI64,
+        ScpOffLineTime,
+        RLedTemp,
+        LcdText,
+        SioDc,
+        SioHexLoad,
+        HostResponse,
+        NvArgSet,
+        CardSim,
+        IpsSet,
+        Diag,
+        TempAcrMode,
+        OperatingMode,       
+        SioRdrHexLoad,
+        AcrOsdpPassthrough
+    };
+}

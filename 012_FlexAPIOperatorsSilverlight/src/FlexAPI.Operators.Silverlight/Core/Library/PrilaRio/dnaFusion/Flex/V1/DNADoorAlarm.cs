@@ -1,0 +1,10 @@
+using System.Reflection;
+namespace PrilaRio.dnaFusion.Flex.V1
+{
+    [Obfuscation(Exclude = true)]
+    public enum DNADoorAlarm
+    {
+         Forced,
+         Held
+    }
+}

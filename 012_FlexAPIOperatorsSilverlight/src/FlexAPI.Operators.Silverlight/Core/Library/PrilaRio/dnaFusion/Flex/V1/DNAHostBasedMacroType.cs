@@ -1,0 +1,9 @@
+using System.Reflection;
+namespace PrilaRio.dnaFusion.Flex.V1
+{
+    [Obfuscation(Exclude = true)]
+    public enum DNAHostBasedMacroType
+    {
+        Keycards
+    }
+}

@@ -1,0 +1,11 @@
+using System.Reflection;
+namespace PrilaRio.dnaFusion.Flex.V1
+{
+    [Obfuscation(Exclude = true)]
+    public enum DNAReaderType
+    {
+        Normal,
+        Keypad,
+        TextKeypad
+    }
+}

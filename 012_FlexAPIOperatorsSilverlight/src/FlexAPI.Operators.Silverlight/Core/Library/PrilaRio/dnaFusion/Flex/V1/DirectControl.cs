@@ -1,0 +1,13 @@
+using System.Reflection;
+
+namespace PrilaRio.dnaFusion.Flex.V1
+{
+    [Obfuscation(Exclude= true)]
+    public enum DirectControl
+    {
+        Add,
+        Remove,
+        Update,
+        None
+    }
+}

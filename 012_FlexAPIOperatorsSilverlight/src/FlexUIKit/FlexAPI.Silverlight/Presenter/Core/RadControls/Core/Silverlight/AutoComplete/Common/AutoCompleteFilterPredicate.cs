@@ -1,0 +1,4 @@
+namespace System.Windows.Controls
+{
+   public delegate bool AutoCompleteFilterPredicate<T>(string search, T item);
+}

@@ -1,0 +1,7 @@
+namespace System.Windows.Controls
+{
+    internal interface IUpdateVisualState
+    {
+        void UpdateVisualState(bool useTransitions);
+    }
+}

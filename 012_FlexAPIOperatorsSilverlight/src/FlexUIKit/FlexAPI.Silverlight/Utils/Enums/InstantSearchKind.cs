@@ -1,0 +1,8 @@
+namespace System.Windows.Controls
+{
+    public enum InstantSearchKind
+    {
+        Personnel,
+        Doors
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ocularis
+{
+    public interface IClassification
+    {
+        int Id { get; set; }
+        string Name { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace Ocularis
+{
+    [ComVisible(true)]
+    public interface IDriverProvider
+    {
+        INVRAdapter GetAdapter(string driver);
+    }
+}

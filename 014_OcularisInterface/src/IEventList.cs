@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Collections;
+
+namespace Ocularis
+{
+    public interface IEventList: IList<IEvent>
+    {
+        string ToXML();
+    }
+}

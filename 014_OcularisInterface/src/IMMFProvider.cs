@@ -1,0 +1,7 @@
+namespace Ocularis
+{
+    public interface IMMFProvider
+    {
+        void UseMMF(bool bUse);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ocularis
+{
+    public interface IMapDesign
+    {
+        string GetName();
+        string GetLayout();
+        string GetID();
+        int GetUserGroupID();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ocularis
+{
+    public interface INVRAdapterVersion
+    {
+        string GetServerVersionString();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ocularis
+{
+    public interface IStatusEventSource
+    {
+        void UpdateStatus();
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+namespace Ocularis
+{
+    [ComVisible(true)]
+    public interface IStreamer : IBrowseable
+    {
+        string GetLiveUrl();
+        string GetPlaybackUrl();
+    }
+}

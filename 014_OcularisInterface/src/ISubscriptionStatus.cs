@@ -1,0 +1,7 @@
+namespace Ocularis
+{
+    public interface ISubscriptionStatus
+    {
+        bool GetSubscriptionStatus();
+    }
+}

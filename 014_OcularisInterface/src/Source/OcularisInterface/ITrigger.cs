@@ -1,0 +1,10 @@
+namespace Ocularis
+{
+    using System.Runtime.InteropServices;
+
+    [ComVisible(true)]
+    public interface ITrigger : IDevice
+    {
+        void Trigger();
+    }
+}

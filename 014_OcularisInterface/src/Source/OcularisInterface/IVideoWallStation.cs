@@ -1,0 +1,7 @@
+namespace Ocularis
+{
+    public interface IVideoWallStation
+    {
+        string GetHost();
+    }
+}

@@ -1,0 +1,4 @@
+namespace Ocularis
+{
+    public delegate void InputChanged(IInput input, INPUT_TRANSITION newvalue);
+}

@@ -1,0 +1,6 @@
+namespace Ocularis
+{
+    using OcularisNet.Messages.VideoWall;
+
+    public delegate void PanelReceived(VideoWallPanel pan);
+}

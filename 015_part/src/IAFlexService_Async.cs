@@ -1,0 +1,61 @@
+namespace PrilaRio.dnaFusion.Flex.V1.Badging {
+    
+    #pragma warning disable 108  // new keyword hiding
+	#pragma warning disable 114  // new keyword hiding
+    
+    
+    public class AFlexService_AsyncProxy : RemObjects.SDK.AsyncProxy, IAFlexService_Async {
+        
+        /// <summary>
+        /// Creates an AsyncProxy for Standard Binary communication on top of the supplied Message and Channel. 
+        /// This constructor is usually not used and a AsyncProxyBase instance is created through CoAFlexService.Create instead.
+        /// </summary>
+        public AFlexService_AsyncProxy(RemObjects.SDK.IMessage message, RemObjects.SDK.IClientChannel clientChannel) : 
+                base(message, clientChannel) {
+        }
+        
+        /// <summary>
+        /// Creates an AsyncProxy for Standard Binary communication on top of the supplied Message, InterfaceName and Channel. 
+        /// This constructor is usually not used and a AsyncProxyBase instance is created through CoAFlexService.Create instead.
+        /// </summary>
+        public AFlexService_AsyncProxy(RemObjects.SDK.IMessage message, RemObjects.SDK.IClientChannel clientChannel, string interfaceName) : 
+                base(message, clientChannel, interfaceName) {
+        }
+        
+        /// <summary>
+        /// Creates an AsyncProxy instance. Usually used when creating XmlHttpTransport based connections
+        /// </summary>
+        public AFlexService_AsyncProxy(RemObjects.SDK.IRemoteService remoteService) : 
+                base(remoteService) {
+        }
+        
+        /// <summary>
+        /// Creates an AsyncProxy instance for a specific Interface Name. Usually used when creating XmlHttpTransport based connections
+        /// </summary>
+        public AFlexService_AsyncProxy(RemObjects.SDK.IRemoteService remoteService, string interfaceName) : 
+                base(remoteService, interfaceName) {
+        }
+        
+        /// <summary>
+        /// Creates an AsyncProxy that connects to the supplied URL using a HttpWebRequestChannel.
+        /// </summary>
+        public AFlexService_AsyncProxy(string url) : 
+                base(url) {
+        }
+        
+        /// <summary>
+        /// Creates an AsyncProxy that connects to the supplied URL using a HttpWebRequestChannel.
+        /// </summary>
+        public AFlexService_AsyncProxy(System.Uri uri) : 
+                base((System.Uri)uri) {
+        }
+        
+        [System.CLSCompliantAttribute(false)]
+        protected override string __GetInterfaceName() {
+            return "AFlexService";
+        }
+    }
+
+    #pragma warning restore 108  // new keyword hiding
+	#pragma warning restore 114  // new keyword hiding
+}

@@ -1,0 +1,23 @@
+using Ocularis;
+
+namespace OCAdapter
+{
+    public class OCClassification : IClassification
+    {
+        #region IClassification Members
+
+        public string Name
+        {
+            get;
+            set;
+        }
+
+        public int Id
+        {
+            get;
+            set;
+        }
+
+        #endregion
+    }
+}

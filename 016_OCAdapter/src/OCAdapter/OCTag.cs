@@ -1,0 +1,11 @@
+using Ocularis;
+
+namespace OCAdapter
+{
+    public class OCTag : ITag
+    {
+        public string Name {get;set;}
+
+        public int Id {get;set;}
+    }
+}

@@ -13,7 +13,10 @@ namespace Ocularis
     {
         DETECTION,
         STATUS_INFORMATION,
-        ERROR
+        ERROR,
+
+        // Names used by callers built against another version of the Ocularis SDK
+        AlertCategoryNull
     }
 	
 	[ComVisible(true)]

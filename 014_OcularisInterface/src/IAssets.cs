@@ -8,7 +8,11 @@ namespace Ocularis
     {
 		Audio = 1,
         Map = 2,
-		Icon = 3
+		Icon = 3,
+
+        // Names used by callers built against another version of the Ocularis SDK
+        mappath = Map,
+        iconpath = Icon
 	}
 
     public interface IAsset {

@@ -42,7 +42,12 @@ namespace Ocularis
         Exporting = 2,
         Complete = 3,
         CompleteWithErrors = 4,
-        Error = 5
+        Error = 5,
+
+        // Names used by callers built against another version of the Ocularis SDK
+        InProgress = Exporting,
+        PartiallyComplete = CompleteWithErrors,
+        Failed = Error
     }
 
     public interface IBookmarkFile
@@ -60,7 +65,10 @@ namespace Ocularis
         Queued = 1,
         Exporting = 2,
         Complete = 3,
-        Error = 4
+        Error = 4,
+
+        // Names used by callers built against another version of the Ocularis SDK
+        Pending = Exporting
     }
 
 }

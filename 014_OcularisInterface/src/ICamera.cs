@@ -13,7 +13,14 @@ namespace Ocularis
         ENABLED,
         DISABLED,
         NOT_RESPONDING,
-        RESPONDING
+        RESPONDING,
+
+        // Names used by callers built against another version of the Ocularis SDK
+        CS_DEV_NONE = UNKNOWN,
+        CS_DEV_STATUS_ENABLED = ENABLED,
+        CS_DEV_STATUS_DISABLED = DISABLED,
+        CS_DEV_STATUS_NOT_RESPONDING = NOT_RESPONDING,
+        CS_DEV_STATUS_RESPONDING = RESPONDING
     }
 
     public delegate void CameraStatusChange(ICamera camera, CAMERA_STATUS newstatus);

@@ -15,7 +15,13 @@ namespace Ocularis
         NONE = 0,
         BASIC = 1,
         WINDOWS = 2,
-        WINDOWS_CURRENT_USER = 3
+        WINDOWS_CURRENT_USER = 3,
+
+        // Names used by callers built against another version of the Ocularis SDK
+        Basic = BASIC,
+        WindowsWithCredentials = WINDOWS,
+        WindowsDefault = WINDOWS_CURRENT_USER,
+        OmniCastSecured = 4
     };
     #endregion
 

@@ -9,7 +9,10 @@ namespace Ocularis
             UndefinedType = 0,
             AgentVI = 1,
             Mate = 2,
-            GenericHTTP = 3
+            GenericHTTP = 3,
+
+            // Names used by callers built against another version of the Ocularis SDK
+            MST_ONVIF_SERVICE = 4
         }
 
         MetadataSourceType _iMetadataSourceType;

@@ -8,6 +8,10 @@ namespace Ocularis
     {
         Failure,
         Success,
-        SuccessWithError
+        SuccessWithError,
+
+        // Names used by callers built against another version of the Ocularis SDK
+        Failed = Failure,
+        SUCCESS = Success
     }
 }

@@ -285,8 +285,10 @@ namespace Toast
                 case ToastNotificationStates.Error:
                     return ErrorImageSource;
                 case ToastNotificationStates.Info:
+                case ToastNotificationStates.Busy:
                     return InfoImageSource;
                 case ToastNotificationStates.Warning:
+                case ToastNotificationStates.Exclamation:
                     return WarningImageSource;
                 default:
                     return SuccessImageSource;
@@ -300,8 +302,10 @@ namespace Toast
                 case ToastNotificationStates.Error:
                     return ErrorStateColor;
                 case ToastNotificationStates.Info:
+                case ToastNotificationStates.Busy:
                     return InfoStateColor;
                 case ToastNotificationStates.Warning:
+                case ToastNotificationStates.Exclamation:
                     return WarningStateColor;
                 default:
                     return SuccessStateColor;

@@ -26,6 +26,9 @@ namespace Toast
 		Error,
 		Info,
 		Success,
-		Warning
+		Warning,
+		Busy,
+		Complete,
+		Exclamation
 	}
 }

@@ -275,9 +275,11 @@ namespace Toast
 					VisualStateManager.GoToState(this, ToastNotificationStates.Error.ToString(), useTransitions);
 					break;
 				case ToastNotificationStates.Success:
+				case ToastNotificationStates.Complete:
 					VisualStateManager.GoToState(this, ToastNotificationStates.Success.ToString(), useTransitions);
 					break;
 				case ToastNotificationStates.Warning:
+				case ToastNotificationStates.Exclamation:
 					VisualStateManager.GoToState(this, ToastNotificationStates.Warning.ToString(), useTransitions);
 					break;
 				default:

@@ -2,7 +2,7 @@ using System;
 
 namespace PrilaRio.dnaFusion.Operators
 {
-    [AttributeUsageAttribute(AttributeTargets.Enum, AllowMultiple = false, Inherited = true)]
+    [AttributeUsageAttribute(AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
     public class SecondaryAttribute : Attribute
     {
         public SecondaryAttribute(UserRights right) : base()

@@ -9,7 +9,7 @@
 using System.Windows;
 using System.Windows.Messaging;
 using System.Windows.Controls;
-using FlexAPI.Common;
+//using FlexAPI.Common;
 
 namespace PrilaRio.dnaFusion.Operators {
     public static class UserRightTypes {

@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
-using SmartInspect;
+using Gurock.SmartInspect;
 using PrilaRio.XML;
 
 namespace PrilaRio.XML

@@ -51,7 +51,7 @@ namespace PrilaRio.dnaFusion.Operators
             }
             catch (Exception e)
             { throw new Exception(string.Format("Unable to create DNAAuditTrails object: {0}", e.Message)); }
-            finally { if (DnaTrails != null) { Marshal.ReleaseComObject(DnaTrails); } }
+            finally { if (DnaTrails != null && Marshal.IsComObject(DnaTrails)) { Marshal.ReleaseComObject(DnaTrails); } }
          }
       }
       #endregion Constructors
@@ -110,7 +110,7 @@ namespace PrilaRio.dnaFusion.Operators
                }
                else { message = "Either username or password is invalid"; }
             }
-            finally { if (DnaTrails != null) { Marshal.ReleaseComObject(DnaTrails); } }
+            finally { if (DnaTrails != null && Marshal.IsComObject(DnaTrails)) { Marshal.ReleaseComObject(DnaTrails); } }
          }
          else { message = "Either username or password is invalid"; }
          return false;

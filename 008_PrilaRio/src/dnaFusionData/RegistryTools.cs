@@ -55,7 +55,7 @@ namespace PrilaRio.dnaFusion.Operators
       {
         throw new Exception(string.Format("Unable to create DNAAuditTrails object: {0}", ex.Message));
       }
-      var dnaOperator = dAT.GetDNAOperator(username) as DNAOperator;
+      var dnaOperator = dAT.GetDNAOperator(username) as PrilaRio.dnaFusion.Library.DNAOperator;
       if (dnaOperator != null)
       {
         var pool = dnaOperator.OperatorProfile[0, 0] as DNAOperatorProfile;

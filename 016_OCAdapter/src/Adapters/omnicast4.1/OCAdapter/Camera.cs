@@ -807,7 +807,7 @@ namespace OCAdapter
             return null;
         }
 
-        private BitmapImage _thumbnail = null;
+        private object _thumbnailImage; private BitmapImage _thumbnail { get { return (BitmapImage)_thumbnailImage; } set { _thumbnailImage = value; } } // the WPF image is held as object: Mono (no WPF) then loads OCCamera
 
         public BitmapImage ThumbnailImage
         {

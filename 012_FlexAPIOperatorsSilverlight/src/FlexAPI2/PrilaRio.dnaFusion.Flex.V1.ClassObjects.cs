@@ -338,7 +338,7 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
         public DelegateCommand RemoveCommand {
             get {
                 if ((this._RemoveCommand == null)) {
-                    this._RemoveCommand = new DelegateCommand(new Action<object>(p => this.Remove()), new Predicate<object>(p => this.EditState != PrilaRio.dnaFusion.Flex.V1.EditState.Deleted && PrilaRio.dnaFusion.Operators.UserRightsExtension.ToControlPermissions(PrilaRio.dnaFusion.Operators.UserRights.Remove, this, Common.ServiceContainer.Resolve<FlexAPI.ACachedData>().Profile.Rights).IsEnabled)).ListenOn(this, p => p.EditState);
+                    this._RemoveCommand = new DelegateCommand(new Action<object>(p => this.Remove()), new Predicate<object>(p => this.EditState != PrilaRio.dnaFusion.Flex.V1.EditState.Deleted && PrilaRio.dnaFusion.Operators.UserRightsExtension.ToControlPermissions(PrilaRio.dnaFusion.Operators.UserRights.Remove, this, global::Common.ServiceContainer.Resolve<FlexAPI.ACachedData>().Profile.Rights).IsEnabled)).ListenOn(this, p => p.EditState);
                 }
                 return this._RemoveCommand;
             }
@@ -700,7 +700,7 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
         public DelegateCommand RemoveCommand {
             get {
                 if ((this._RemoveCommand == null)) {
-                    this._RemoveCommand = new DelegateCommand(new Action<object>(p => this.Remove()), new Predicate<object>(p => this.EditState != PrilaRio.dnaFusion.Flex.V1.EditState.Deleted && Enabled && PrilaRio.dnaFusion.Operators.UserRightsExtension.ToControlPermissions(PrilaRio.dnaFusion.Operators.UserRights.Remove, this, Common.ServiceContainer.Resolve<FlexAPI.ACachedData>().Profile.Rights).IsEnabled)).ListenOn(this, p => p.EditState);
+                    this._RemoveCommand = new DelegateCommand(new Action<object>(p => this.Remove()), new Predicate<object>(p => this.EditState != PrilaRio.dnaFusion.Flex.V1.EditState.Deleted && Enabled && PrilaRio.dnaFusion.Operators.UserRightsExtension.ToControlPermissions(PrilaRio.dnaFusion.Operators.UserRights.Remove, this, global::Common.ServiceContainer.Resolve<FlexAPI.ACachedData>().Profile.Rights).IsEnabled)).ListenOn(this, p => p.EditState);
                 }
                 return this._RemoveCommand;
             }

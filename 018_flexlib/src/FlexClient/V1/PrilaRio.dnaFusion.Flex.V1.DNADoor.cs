@@ -13,7 +13,7 @@ namespace PrilaRio.dnaFusion.Flex.V1
     [XmlRpcMissingMapping( MappingAction.Error )]
     [System.Reflection.Obfuscation(Exclude=true)]
     [System.Serializable]
-    public class DNADoor : DNAHardwareSecurity {
+    public partial class DNADoor : DNAHardwareSecurity {
 
         /*
         <summary>

@@ -22,7 +22,7 @@ namespace PrilaRio.dnaFusion.Flex
         [Serializable]
         [XmlRpcMissingMapping (MappingAction.Ignore)]
         [System.Reflection.Obfuscation(Exclude = true)]
-        public class TypeRecord : ComplexType, Common.Silverlight.ISelectionText
+        public class TypeRecord : ComplexType, global::Common.Silverlight.ISelectionText
         {
 
             #region Version Information

@@ -9,7 +9,7 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
     using PrilaRio.Operators.Extensions;
     using PrilaRio.Operators.Specializations;
     using PrilaRio.Threading;
-    using PrilaRio.Toast.Tasks;
+    // using PrilaRio.Toast.Tasks;
     using STS = System.Threading.Tasks;
 
     [Serializable]

@@ -10,7 +10,7 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
     using PrilaRio.Operators.Extensions;
     using PrilaRio.Operators.Specializations;
     using PrilaRio.Threading;
-    using PrilaRio.Toast.Tasks;
+    // using PrilaRio.Toast.Tasks;
     using STS = System.Threading.Tasks;
 
     [Serializable]
@@ -109,7 +109,7 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
             }
 
         private DelegateCommand _ControlModeCommand;
-        public DelegateCommand ControlModeCommand { get { if (_ControlModeCommand is null) { _ControlModeCommand = new DelegateCommand(p => SetMPGMode(Common.ServiceContainer.Resolve<APIKey>(), Common.ServiceContainer.Resolve<FlexAPI.Config>().ServiceUrl, (DNAControlMPG)p, null)); } return _ControlModeCommand; } }
+        public DelegateCommand ControlModeCommand { get { if (_ControlModeCommand is null) { _ControlModeCommand = new DelegateCommand(p => SetMPGMode(global::Common.ServiceContainer.Resolve<APIKey>(), global::Common.ServiceContainer.Resolve<FlexAPI.Config>().ServiceUrl, (DNAControlMPG)p, null)); } return _ControlModeCommand; } }
         public void SetMPGMode(APIKey apiKey, string url, DNAControlMPG mode, Action callback, Action<Exception> onException = null, Action onCanceled = null, CancellationToken cancellationToken = default(CancellationToken)) {
             var service = new FlexV1_DNAFusion() { Url = url };
             service.BeginControlMPG(apiKey.ToString(), Site, Controller, MPGID, mode,

@@ -749,7 +749,7 @@ namespace PrilaRio.dnaFusion.Flex.V1
     private int __UnreportedTransactions;
 
     private DNAStatus _Status = new DNAStatus();
-    [XmlSkip]
+    [XML.XmlSkip]
     public DNAStatus Status
     {
       get { return this._Status; }

@@ -1,0 +1,124 @@
+// Plain stand-in for the Flex API server's data: operators, API keys of logged-on operators, persons,
+// credentials, one site of hardware with its live status, and the event log, all in memory.
+using System;
+using System.Collections.Generic;
+
+namespace FlexServer
+{
+    public class FlexStore
+    {
+        public const int FaultInvalidApiKey = 100;
+        public const int FaultNotFound = 101;
+        public const int FaultDuplicate = 102;
+
+        public readonly object Lock = new object();
+        public readonly Dictionary<string, string> Operators = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public readonly Dictionary<string, string> Sessions = new Dictionary<string, string>();
+        public readonly SortedDictionary<int, Dictionary<string, object>> Persons = new SortedDictionary<int, Dictionary<string, object>>();
+        public readonly SortedDictionary<int, Dictionary<string, object>> Credentials = new SortedDictionary<int, Dictionary<string, object>>();
+        public readonly List<Dictionary<string, object>> SiteDrivers = new List<Dictionary<string, object>>();
+        public readonly List<Dictionary<string, object>> Controllers = new List<Dictionary<string, object>>();
+        public readonly List<Dictionary<string, object>> Doors = new List<Dictionary<string, object>>();
+        public readonly Dictionary<long, Dictionary<string, object>> Status = new Dictionary<long, Dictionary<string, object>>();
+        public readonly List<Dictionary<string, object>> Events = new List<Dictionary<string, object>>();
+        int _nextKey = 1;
+
+        public FlexStore()
+        {
+            SiteDrivers.Add(new Dictionary<string, object> { { "UniqueKey", 1 }, { "Site", 1 }, { "Name", "Site 1" }, { "Description", "Site 1" } });
+            Controllers.Add(new Dictionary<string, object> { { "UniqueKey", 1 }, { "Site", 1 }, { "Controller", 1 }, { "ControllerID", 1 }, { "Name", "Controller 1" }, { "Description", "Controller 1" } });
+            Status[Address(1, 1, 1, 0, 0)] = NewStatus(Address(1, 1, 1, 0, 0));
+            AddDoor(1, "Front Door");
+            AddDoor(2, "Back Door");
+        }
+
+        // The client's DNADoor structure requires every member in a response.
+        static readonly string[] DoorNumbers =
+        {
+            "ActivateTriggerID", "ADAStrikeHeld", "ADAStrikeTime", "AltReaderNumber", "AltReaderSpecification", "AltReaderSubController",
+            "AntiPassbackMode", "APBAreaIn", "APBAreaTo", "APBDelay", "Camera", "CardDataFormat", "Configuration", "CurrentState",
+            "DeactivateTriggerID", "DefaultLEDMode", "DelayToClose", "DenyCountFlags", "DenyCountTime", "DistributionMask",
+            "DoorFlags", "DoorSubController", "HostMacro", "MaxStrike", "MinStrike", "MPGMaskType", "OfflineMode", "PairReader",
+            "PreAlarm", "Priority", "ReaderNumber", "ReaderSubController", "Rex0Number", "Rex0Subcontroller", "Rex0Timezone",
+            "Rex1Number", "Rex1Subcontroller", "Rex1Timezone", "RightsMask", "SecurityLevel", "StrikeMode", "StrikeNumber",
+            "StrikeSubController", "ThreatManager", "TimeScheduleMacroID"
+        };
+
+        void AddDoor(int door, string name)
+        {
+            var address = Address(9, 1, 1, door, 0);
+            var record = new Dictionary<string, object>();
+            foreach (var member in DoorNumbers)
+                record[member] = 0;
+            foreach (var member in new[] { "AlarmMedia", "AlarmText", "HomePage" })
+                record[member] = "";
+            foreach (var member in new[] { "InputPoints", "OutputPoints", "Readers" })
+                record[member] = new object[0];
+            record["ExtFlags"] = new Dictionary<string, object>();
+            record["Flags"] = new Dictionary<string, object>();
+            record["Elevator"] = false;
+            record["NotCommunicating"] = false;
+            record["UniqueKey"] = door;
+            record["Site"] = 1;
+            record["Controller"] = 1;
+            record["DoorID"] = door;
+            record["DoorNumber"] = door;
+            record["Name"] = name;
+            record["Description"] = name;
+            record["PackedAddress"] = (int)address;
+            record["DefaultMode"] = 4;
+            Doors.Add(record);
+            Status[address] = NewStatus(address);
+        }
+
+        static Dictionary<string, object> NewStatus(long address)
+        {
+            return new Dictionary<string, object>
+            {
+                { "Address", address }, { "Active", true }, { "Online", true }, { "Alarm", false }, { "AlarmStatus", 0 },
+                { "DoorMode", "CardOnly" }, { "Fault", "Inactive" }, { "HardwareState", "Closed" }, { "TemporaryOverride", false },
+                { "Masked", false }, { "ForcedOpen", false }, { "HeldOpen", false }, { "ForcedMasked", false }, { "HeldMasked", false },
+                { "LastTranCode", 0 }, { "LastUpdate", DateTime.Now }
+            };
+        }
+
+        // The packed hardware address, as the client's PackedAddress.Encode builds it.
+        public static long Address(int hardwareType, int site, int controller, int subController, int point)
+        {
+            return ((long)(hardwareType & 0x3F) << 25) | ((long)(site & 0x1F) << 20) | ((long)(controller & 0xFF) << 12) | ((long)(subController & 0x3F) << 6) | (long)(point & 0x3F);
+        }
+
+        public int NextKey()
+        {
+            return _nextKey++;
+        }
+
+        // Fails unless the key belongs to a logged-on operator; returns the operator's name.
+        public string CheckApiKey(object apiKey)
+        {
+            string name;
+            lock (Lock)
+                if (apiKey is string && Sessions.TryGetValue((string)apiKey, out name))
+                    return name;
+            throw new FlexFaultException(FaultInvalidApiKey, "Invalid API key.");
+        }
+
+        public void AddEvent(string operatorName, Dictionary<string, object> hardware, string transaction)
+        {
+            lock (Lock)
+            {
+                var now = DateTime.Now;
+                Events.Add(new Dictionary<string, object>
+                {
+                    { "UniqueKey", Events.Count + 1 }, { "Display", true }, { "EventIndex", 1 },
+                    { "Site", hardware == null ? 0 : hardware["Site"] }, { "Controller", hardware == null ? 0 : hardware["Controller"] },
+                    { "PointNumber", hardware == null ? 0 : hardware["DoorID"] },
+                    { "PackedAddress", hardware == null ? 0L : (long)(int)hardware["PackedAddress"] },
+                    { "HardwareType", hardware == null ? "None" : "Door" },
+                    { "HardwareDescription", hardware == null ? "" : hardware["Description"] },
+                    { "Transaction", now }, { "Panel", now }, { "TransactionData", transaction }, { "LastName", operatorName }
+                });
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// Plain stand-in for the Flex API server program: FlexServer.exe [port] [operator=password ...]
+// Without arguments the port and the operator come from App.config.
+using System;
+using System.Configuration;
+using System.Threading;
+
+namespace FlexServer
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            var port = int.Parse(ConfigurationManager.AppSettings["Port"] ?? "8095");
+            var store = new FlexStore();
+            foreach (var arg in args)
+            {
+                var eq = arg.IndexOf('=');
+                if (eq > 0)
+                    store.Operators[arg.Substring(0, eq)] = arg.Substring(eq + 1);
+                else
+                    port = int.Parse(arg);
+            }
+            if (store.Operators.Count == 0)
+                store.Operators[ConfigurationManager.AppSettings["Operator"] ?? "admin"] = ConfigurationManager.AppSettings["Password"] ?? "admin";
+
+            using (var server = new FlexApiServer(store))
+            {
+                server.Start(port);
+                Console.WriteLine("Flex API stand-in listening on {0}", server.Url);
+                var stop = new ManualResetEvent(false);
+                Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+                stop.WaitOne();
+            }
+            return 0;
+        }
+    }
+}

@@ -65,7 +65,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging
         {
           if (dnaApp != null)
           {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(dnaApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(dnaApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(dnaApp);
           }
         }
       }

@@ -104,7 +104,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging
         }
         finally
         {
-          System.Runtime.InteropServices.Marshal.ReleaseComObject(regClient);
+          if (System.Runtime.InteropServices.Marshal.IsComObject(regClient)) System.Runtime.InteropServices.Marshal.ReleaseComObject(regClient);
         }
       }
       catch (Exception ex)
@@ -186,7 +186,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging
         }
         finally
         {
-          System.Runtime.InteropServices.Marshal.ReleaseComObject(hardware);
+          if (System.Runtime.InteropServices.Marshal.IsComObject(hardware)) System.Runtime.InteropServices.Marshal.ReleaseComObject(hardware);
         }
       }
       finally

@@ -27,9 +27,13 @@ namespace FlexServer
             {
                 server.Start(port);
                 Console.WriteLine("Flex API stand-in listening on {0}", server.Url);
-                var stop = new ManualResetEvent(false);
-                Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-                stop.WaitOne();
+                // the Flex server's modules (015, 013, 011...) from the Modules folder, served beside the API
+                using (PrilaRio.dnaFusion.Flex.Host.ModuleHost.StartFromConfiguration())
+                {
+                    var stop = new ManualResetEvent(false);
+                    Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+                    stop.WaitOne();
+                }
             }
             return 0;
         }

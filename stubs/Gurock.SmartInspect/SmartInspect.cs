@@ -136,6 +136,10 @@ namespace Gurock.SmartInspect
         public void EnterMethod(object instance, string methodName) { EnterMethod(instance.GetType().Name + "." + methodName); }
         public void LeaveMethod(string methodName) { Log(Level.Debug, "Leave: " + methodName); }
         public void LeaveMethod(object instance, string methodName) { LeaveMethod(instance.GetType().Name + "." + methodName); }
+        public void EnterMethod(Level level, string methodName) { Log(level, "Enter: " + methodName); }
+        public void EnterMethod(Level level, object instance, string methodName) { EnterMethod(level, instance.GetType().Name + "." + methodName); }
+        public void LeaveMethod(Level level, string methodName) { Log(level, "Leave: " + methodName); }
+        public void LeaveMethod(Level level, object instance, string methodName) { LeaveMethod(level, instance.GetType().Name + "." + methodName); }
 
         public void LogDebug(string title, params object[] args) { Log(Level.Debug, Format(title, args)); }
         public void LogVerbose(string title, params object[] args) { Log(Level.Verbose, Format(title, args)); }

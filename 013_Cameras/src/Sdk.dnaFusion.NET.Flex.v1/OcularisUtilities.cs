@@ -3,7 +3,6 @@
 using Ocularis;
 using OCAdapter;
 using OCAdapter.OCService;
-using PrilaRio.dnaFusion.Flex.V1.Cameras.Milestone;
 using PrilaRio.dnaFusion.Flex.V1.Profiles;
 using Microsoft.Win32.SafeHandles;
 using System;

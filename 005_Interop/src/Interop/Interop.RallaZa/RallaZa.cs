@@ -525,7 +525,7 @@ namespace RallaZa {
         }
         
         public void Dispose() {
-            this.Finalize();
+            // this.Finalize(); (Object.Finalize: nothing to release; C# may not call it, CS0245)
             System.GC.SuppressFinalize(this);
         }
     }

@@ -78,7 +78,8 @@ namespace RallaZa
 		cfH10304,
 		cfProprietary,
 		cfM32Bit,
-		cfM37Bit
+		cfM37Bit,
+		_26bit_wiegand = cfH10301
 	}
 
 	[System.Runtime.InteropServices.Guid("7E4356D9-4568-4DB6-938E-79008685D884")]
@@ -97,7 +98,8 @@ namespace RallaZa
 	{
 		dlInterface,
 		dlPrintEngine,
-		dlBadge
+		dlBadge,
+		Informative = dlBadge
 	}
 
     [System.Runtime.InteropServices.Guid("DCE55238-EB0F-49CE-9496-E82D46AF8326")]
@@ -147,7 +149,8 @@ namespace RallaZa
 		ptNisca,
 		ptMagicard,
 		ptCustom,
-		ptZebra
+		ptZebra,
+		CustomerPrinter = ptCustom
 	}
 
     [System.Runtime.InteropServices.Guid("1F41A92F-F6B4-4369-B402-CFCB1AF1ECF6")]
@@ -158,7 +161,8 @@ namespace RallaZa
 		rtCVT2232,
 		rtCVT2247,
 		rtHIDOmniKey,
-		rtAllegionOEM200
+		rtAllegionOEM200,
+		rt_as_customized
 	}
 
     [System.Runtime.InteropServices.Guid("85019FEA-3A8D-47A7-B3DE-2217CE489FE6")]
@@ -166,7 +170,8 @@ namespace RallaZa
 	{
 		ttFilename = 2,
 		ttIStrings = 1,
-		ttNone = 0
+		ttNone = 0,
+		ttBadge = ttFilename
 	}
 
     #pragma warning restore 1591

@@ -6,15 +6,15 @@ using RemObjects.SDK.Types;
 using RemObjects.SDK.IO;
 using RemObjects.SDK.Client;
 using RemObjects.SDK.Server;
-namespace PrilaRio.dnaFusion.Silverlight.Companion {
+namespace PrilaRio.dnaFusion.Flex.Companion {
   public interface IFlexBioscrypt : RemObjects.SDK.IROService {
-    PrilaRio.dnaFusion.Silverlight.Companion.BioscryptResult Enroll(int finger);
+    PrilaRio.dnaFusion.Flex.Companion.BioscryptResult Enroll(int finger);
     void UnsubscribeEventSink();
   }
   public interface IFlexBioscrypt_Async : RemObjects.SDK.IROService_Async, RemObjects.SDK.IROService {
     System.IAsyncResult BeginEnroll(int finger, System.AsyncCallback __Callback, object __UserData);
-    PrilaRio.dnaFusion.Silverlight.Companion.BioscryptResult EndEnroll(System.IAsyncResult __AsyncResult);
-    System.Threading.Tasks.Task<PrilaRio.dnaFusion.Silverlight.Companion.BioscryptResult> EnrollAsync(int finger);
+    PrilaRio.dnaFusion.Flex.Companion.BioscryptResult EndEnroll(System.IAsyncResult __AsyncResult);
+    System.Threading.Tasks.Task<PrilaRio.dnaFusion.Flex.Companion.BioscryptResult> EnrollAsync(int finger);
     System.IAsyncResult BeginUnsubscribeEventSink(System.AsyncCallback __Callback, object __UserData);
     void EndUnsubscribeEventSink(System.IAsyncResult __AsyncResult);
     System.Threading.Tasks.Task UnsubscribeEventSinkAsync();

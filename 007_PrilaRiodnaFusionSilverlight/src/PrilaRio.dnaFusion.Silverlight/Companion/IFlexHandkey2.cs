@@ -6,7 +6,7 @@ using RemObjects.SDK.Types;
 using RemObjects.SDK.IO;
 using RemObjects.SDK.Client;
 using RemObjects.SDK.Server;
-namespace PrilaRio.dnaFusion.Silverlight.Companion {
+namespace PrilaRio.dnaFusion.Flex.Companion {
   public interface IFlexHandkey2 : RemObjects.SDK.IROService {
     RemObjects.SDK.Types.Binary Enroll();
     void UnsubscribeEventSink();

@@ -15,16 +15,16 @@ namespace PrilaRio.dnaFusion.Silverlight
                 var status = (DNAAlarmStatus)value;
                 switch (status)
                 {
-                    case DNAAlarmStatus.Acknowledged:
+                    case DNAAlarmStatus.Acknowledge:
                         return ToImage("Flag Acknowledged.png");
 
-                    case DNAAlarmStatus.InAlarm:
+                    case DNAAlarmStatus.Alarm:
                         return ToImage("Flag Alarm.png");
 
                     case DNAAlarmStatus.Normal:
                         return ToImage("Flag Clear.png");
 
-                    case DNAAlarmStatus.ReturnToNormal:
+                    case DNAAlarmStatus.Clear:
                         return ToImage("Flag Normal.png");
                 }
             }

@@ -24,10 +24,10 @@ namespace PrilaRio.dnaFusion.Silverlight
 
             switch (alarmStatus)
             {
-                case DNAAlarmStatus.Acknowledged:
+                case DNAAlarmStatus.Acknowledge:
                     return "ACK";
 
-                case DNAAlarmStatus.InAlarm:
+                case DNAAlarmStatus.Alarm:
                     return "Alarm";
 
                 case DNAAlarmStatus.Normal:
@@ -36,10 +36,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 case DNAAlarmStatus.Unknown:
                     return "Unknown";
 
-                case DNAAlarmStatus.ReturnToNormal:
+                case DNAAlarmStatus.Clear:
                     return "RTN";
 
-                case DNAAlarmStatus.NotMonitored:
+                case DNAAlarmStatus.Trouble:
                     return "Normal";
             }
 

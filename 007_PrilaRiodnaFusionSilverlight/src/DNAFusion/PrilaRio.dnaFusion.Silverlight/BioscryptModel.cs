@@ -3,7 +3,7 @@ using System.Windows.Media;
 using Common;
 using FlexAPI.ViewModels;
 using PrilaRio.dnaFusion.Flex.V1;
-using PrilaRio.dnaFusion.Silverlight.Companion;
+using PrilaRio.dnaFusion.Flex.Companion;
 using RemObjects.SDK;
 using RemObjects.SDK.Types;
 using Telerik.Windows.Controls;

@@ -15,7 +15,7 @@ namespace PrilaRio.dnaFusion.Silverlight
     using PrilaRio.dnaFusion.Silverlight.Messages;
     using PrilaRio.SoftwareProtection;
     using TinyMessenger;
-    using Toast;
+    using ToastTimeoutNotification = Toast.ToastTimeoutNotification;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Threading;
@@ -276,7 +276,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                             cache.Profile = new OperatorProfile(
                                 loginResult.Profile,
                                 loginResult.Rights,
-                                loginResult.Level,
+                                (AdminLevel)loginResult.Level,
                                 loginResult.Tenants == null ? null : loginResult.Tenants.Select(p => new Tenant // for some reason you can't cast all of a sudden
                                 {
                                     Description = p.Description,

@@ -5,7 +5,7 @@ namespace PrilaRio.dnaFusion.Silverlight.Messages
         public int UniqueKey { get; private set; }
         public bool AppliesToAll { get; private set; }
 
-        public CredentialAccessLevelChanged(object sender, int uniqueKey, bool appliesToAll)
+        public CredentialAccessLevelChanged(object sender, int uniqueKey, bool appliesToAll = false)
             : base(sender)
         {
             UniqueKey = uniqueKey;

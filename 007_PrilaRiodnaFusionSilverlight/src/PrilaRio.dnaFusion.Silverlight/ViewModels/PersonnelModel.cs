@@ -20,7 +20,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Text;
 using System.IO.IsolatedStorage;
-using PrilaRio.dnaFusion.Silverlight.Companion;
+using PrilaRio.dnaFusion.Flex.Companion;
+using DNAPerson = PrilaRio.dnaFusion.Flex.V1.DNAPerson;
+using DNACredential = PrilaRio.dnaFusion.Flex.V1.DNACredential;
+using DNACompanyInfo = PrilaRio.dnaFusion.Flex.V1.DNACompanyInfo;
 using System.Net;
 using System.Globalization;
 using PrilaRio.SoftwareProtection;
@@ -28,7 +31,7 @@ using DelegateCommand = PrilaRio.dnaFusion.Flex.V1.DelegateCommand;
 
 namespace PrilaRio.dnaFusion.Silverlight
 {
-    public class PersonnelModel : FlexAPI.ViewModels.ViewModelBase, PrilaRio.dnaFusion.Silverlight.Companion.IBadgingEventSink, RemObjects.SDK.IROEventSink
+    public class PersonnelModel : FlexAPI.ViewModels.ViewModelBase, PrilaRio.dnaFusion.Flex.Companion.IBadgingEventSink, RemObjects.SDK.IROEventSink
     {
         private readonly CachedData _cache;
         private int _userId;
@@ -1336,7 +1339,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                                         return false;
 
                                     var level = dropParam.DraggedItem as DNAAccessLevel;
-                                    return level.LevelType == DNAAccessLevelType.LevelType_Normal;
+                                    return level.LevelType == DNAAccessLevelType.Legacy;
                                 }
                                 else if( dropParam.DraggedItem is DoorViewModel )
                                 {
@@ -2009,7 +2012,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                                 byte[] template = ( enroll.DataContext as BioscryptModel ).Template;
                                 var service = new FlexV1();
                                 service.Url = Common.ServiceContainer.Resolve<Config>().ServiceUrl;
-                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.TypeBIO_None, template );
+                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.Bioscrypt, template );
                             }
                         };
                         enroll.ShowDialog();
@@ -2046,7 +2049,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                                 byte[] template = ( enroll.DataContext as Handkey2Model ).TemplateVector;
                                 var service = new FlexV1();
                                 service.Url = Common.ServiceContainer.Resolve<Config>().ServiceUrl;
-                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.TypeBIO_Handkey, template );
+                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.Handkey, template );
                             }
                         };
                         enroll.ShowDialog();
@@ -2093,7 +2096,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             }
         }
 
-        public void OnProxCard( PrilaRio.dnaFusion.Silverlight.Companion.ProxCardData cardData )
+        public void OnProxCard( PrilaRio.dnaFusion.Flex.Companion.ProxCardData cardData )
         {
             SiAuto.Main.EnterMethod( this, "OnProxCard" );
             try
@@ -2111,7 +2114,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             }
         }
 
-        public void OnSmartCard( PrilaRio.dnaFusion.Silverlight.Companion.SmartCardData cardData )
+        public void OnSmartCard( PrilaRio.dnaFusion.Flex.Companion.SmartCardData cardData )
         {
             SiAuto.Main.EnterMethod( this, "OnSmartCard" );
             try

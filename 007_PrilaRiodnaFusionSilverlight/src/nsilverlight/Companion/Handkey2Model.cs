@@ -1,6 +1,6 @@
 using Common;
 using FlexAPI.ViewModels;
-using PrilaRio.dnaFusion.Silverlight.Companion;
+using PrilaRio.dnaFusion.Flex.Companion;
 using RemObjects.SDK;
 using Telerik.Windows.Controls;
 using RemObjects.SDK.Types;

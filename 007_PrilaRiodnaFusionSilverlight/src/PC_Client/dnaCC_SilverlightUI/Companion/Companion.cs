@@ -16,6 +16,7 @@ using Gurock.SmartInspect;
 using Toast;
 using RemObjects.SDK;
 using WinInetHttpClientChannel = RemObjects.SDK.WinInetHttpClientChannel;
+using PrilaRio.dnaFusion.Flex.Companion;
 
 namespace PrilaRio.dnaFusion.Silverlight.Companion
 {

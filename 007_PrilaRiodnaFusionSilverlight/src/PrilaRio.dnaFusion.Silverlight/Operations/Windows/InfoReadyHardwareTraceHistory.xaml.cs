@@ -55,7 +55,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             });
         }
 
-        public InfoReadyHardwareTraceHistory(int packedAddress, string hardwareDescription)
+        public InfoReadyHardwareTraceHistory(long packedAddress, string hardwareDescription)
             : this()
         {
             this.DataContext = _model;

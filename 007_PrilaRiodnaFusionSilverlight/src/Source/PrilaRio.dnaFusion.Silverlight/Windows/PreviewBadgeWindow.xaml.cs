@@ -10,7 +10,10 @@ using Telerik.Windows;
 using Telerik.Windows.Controls;
 using Common;
 using FlexAPI;
-using PrilaRio.dnaFusion.Silverlight.Companion;
+using PrilaRio.dnaFusion.Flex.Companion;
+using DNAPerson = PrilaRio.dnaFusion.Flex.V1.DNAPerson;
+using DNACredential = PrilaRio.dnaFusion.Flex.V1.DNACredential;
+using DNACompanyInfo = PrilaRio.dnaFusion.Flex.V1.DNACompanyInfo;
 using PrilaRio.dnaFusion.Flex.V1;
 using RemObjects.SDK.Types;
 

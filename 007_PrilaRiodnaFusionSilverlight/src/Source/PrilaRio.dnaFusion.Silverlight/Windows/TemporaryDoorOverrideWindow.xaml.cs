@@ -20,14 +20,14 @@ namespace PrilaRio.dnaFusion.Silverlight {
             TimeOfDayPicker.SelectableDateEnd = DateTime.Now.AddMinutes(16383);
             TimeOfDayPicker.SelectedValue = DateTime.Now.AddHours(1);
             DoorMode.ItemsSource = new Dictionary<DNADoorMode, string> {
-                {DNADoorMode.Disabled, "Disabled"},
+                {DNADoorMode.Disable, "Disabled"},
                 {DNADoorMode.Unlocked, "Unlocked"},
                 {DNADoorMode.Locked, "Locked"},
-                {DNADoorMode.FacilityCode, "Facility Code"},
+                {DNADoorMode.FacilityCodeOnly, "Facility Code"},
                 {DNADoorMode.CardOnly, "Card Only"},
-                {DNADoorMode.PinPadOnly, "Pin Only"},
-                {DNADoorMode.CardAndPinPad, "Card and Pin"},
-                {DNADoorMode.CardOrPinPad, "Card or Pin"}
+                {DNADoorMode.PinOnly, "Pin Only"},
+                {DNADoorMode.CardAndPinRequired, "Card and Pin"},
+                {DNADoorMode.CardOrPinRequired, "Card or Pin"}
             };
         }
 

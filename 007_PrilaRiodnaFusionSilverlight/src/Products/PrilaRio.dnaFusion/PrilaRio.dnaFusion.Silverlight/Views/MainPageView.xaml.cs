@@ -92,7 +92,7 @@ namespace PrilaRio.dnaFusion.Silverlight.Views
         this.Loaded += (s, e) =>
                          {
                            DataContext = new MainPageModel();
-                           ServiceContainer.Register<MainPageModel>(() => DataContext);
+                           ServiceContainer.Register<MainPageModel>(() => (MainPageModel)DataContext);
                            Application.Current.Exit += Application_Exit;
                            LoadDockLayout(radDock);
                            ApplyRights();

@@ -1,0 +1,10 @@
+// Names that Silverlight and its libraries gave one type and WPF plus the stand-ins give two: each alias picks
+// the type the operator client's files mean (a compilation-unit alias wins over the namespaces they import).
+global using DataTemplateSelector = System.Windows.Controls.DataTemplateSelector;
+global using ExceptionEventArgs = RemObjects.SDK.ExceptionEventArgs;
+global using ICommandSource = System.Windows.Input.ICommandSource;
+global using SiAuto = Gurock.SmartInspect.SiAuto;
+// The Flex client's services (ServiceContainer, APIKey, Config), which some files name without importing
+// their namespaces (in the Silverlight client they were visible to every file).
+global using Common;
+global using FlexAPI;

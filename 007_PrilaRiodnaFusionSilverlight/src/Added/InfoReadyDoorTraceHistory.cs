@@ -1,0 +1,103 @@
+// Missing window of the operator client (declared nowhere in the sources; opened by the door and
+// elevator view models, EventsViewModel and the InfoReady models): the InfoReady report "Door Trace History",
+// written after InfoReadyHardwareTraceHistory. Its grid is built here; issue 5 may give it XAML.
+using System;
+using System.Threading.Tasks;
+using System.Windows.Controls;
+using FlexAPI;
+using PrilaRio.dnaFusion.Flex.V1;
+using Telerik.Windows.Controls;
+using Telerik.Windows.Data;
+
+namespace PrilaRio.dnaFusion.Silverlight
+{
+    public class InfoReadyDoorTraceHistory : RadWindow
+    {
+        readonly int _site;
+        readonly int _controller;
+        readonly int _door;
+        readonly InfoReadyTraceHistoryBaseModel _model;
+        readonly APIKey _apiKey;
+        readonly string _url;
+        readonly RadGridView InfoGridView = new RadGridView();
+
+        public InfoReadyDoorTraceHistory(string address, string description, int site, int controller, int door)
+        {
+            this.Header = "Door Trace History";
+            this.Content = InfoGridView;
+            _site = site;
+            _controller = controller;
+            _door = door;
+            _apiKey = Common.ServiceContainer.Resolve<APIKey>();
+            _url = Common.ServiceContainer.Resolve<Config>().ServiceUrl;
+            _model = new InfoReadyTraceHistoryBaseModel() { Header = address + ": " + description, StartDate = DateTime.Now.AbsoluteStart(), EndDate = DateTime.Now.AbsoluteEnd() };
+            this.DataContext = _model;
+            _model.OnTrace += (s, e) => this.CreateView<DNATraceHistory>(Count, ItemsLoading);
+            this.CreateView<DNATraceHistory>(Count, ItemsLoading);
+        }
+
+        public InfoReadyDoorTraceHistory(DNADoor door)
+            : this(door.PackedAddress, door.Description)
+        {
+        }
+
+        public InfoReadyDoorTraceHistory(DNAElevator elevator)
+            : this(elevator.PackedAddress, elevator.Description)
+        {
+        }
+
+        InfoReadyDoorTraceHistory(int packedAddress, string description)
+            : this(PackedAddress.ToString(packedAddress), description, Part(packedAddress, 0), Part(packedAddress, 1), Part(packedAddress, 2))
+        {
+        }
+
+        /// <summary>Site (0), controller (1) or door (2) number of a packed hardware address.</summary>
+        static int Part(int packedAddress, int index)
+        {
+            DNAHardwareType type;
+            int site, controller, door, point;
+            PackedAddress.Decode(packedAddress, out type, out site, out controller, out door, out point);
+            return index == 0 ? site : index == 1 ? controller : door;
+        }
+
+        protected async void CreateView<T>(Func<Task<int>> itemCount, Func<int, int, Task<T[]>> itemsLoading, int loadSize = 25)
+        {
+            this._model.IsBusy = true;
+            var view = new VirtualQueryableCollectionView<T>();
+            view.VirtualItemCount = await itemCount();
+            view.LoadSize = loadSize;
+            view.ItemsLoading += async (s, e) => view.Load(e.StartIndex, await itemsLoading(e.StartIndex, e.ItemCount));
+            this.InfoGridView.ItemsSource = view;
+            this._model.Count = view.VirtualItemCount;
+            this._model.IsBusy = false;
+        }
+
+        async Task<int> Count()
+        {
+            try
+            {
+                var v = new FlexV1_InfoReady() { Url = _url };
+                return await v.DoorTraceHistoryCount(_apiKey, _site, _controller, _door, _model.StartDate, _model.EndDate, false, _model.AccessGranted, _model.AccessDenied);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandling.LogAndDisplay(ex);
+            }
+            return 0;
+        }
+
+        async Task<DNATraceHistory[]> ItemsLoading(int startIndex, int itemCount)
+        {
+            try
+            {
+                var v = new FlexV1_InfoReady() { Url = _url };
+                return await v.DoorTraceHistory(_apiKey, startIndex, itemCount, _site, _controller, _door, _model.StartDate, _model.EndDate, false, _model.AccessGranted, _model.AccessDenied);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandling.LogAndDisplay(ex);
+            }
+            return new DNATraceHistory[] { };
+        }
+    }
+}

@@ -1,6 +1,8 @@
 // Stand-in for the RemObjects SDK for .NET (working replacement): the activator interfaces, the setup exception and
-// the RODL service entity that the Flex server's generated code (015, 013) and its control program (017) name.
+// the RODL service entity that the Flex server's generated code (015, 013) and its control program (017) name, and
+// the type factory, custom enum/array types and XML-RPC exception its XmlRpcSerializer (017) uses.
 using System;
+using System.Collections;
 
 namespace RemObjects.SDK
 {
@@ -8,6 +10,46 @@ namespace RemObjects.SDK
     public interface ITypeActivator
     {
         object CreateInstance();
+    }
+
+    /// <summary>Makes the structures, custom enums and custom arrays a serializer reads (Serializer.TypeFactory).</summary>
+    public interface ITypeFactory
+    {
+        Types.ComplexType CreateComplex(string typeName);
+        Types.ICustomEnum CreateEnum();
+        IList CreateArray();
+    }
+
+    /// <summary>The XML-RPC data can not be read or written.</summary>
+    public class XmlRpcSerializationException : ROException
+    {
+        public XmlRpcSerializationException() : this("Invalid XML-RPC data.")
+        {
+        }
+
+        public XmlRpcSerializationException(string message) : base(message)
+        {
+        }
+    }
+}
+
+namespace RemObjects.SDK.Types
+{
+    /// <summary>An enumeration streamed as its string value.</summary>
+    public interface ICustomEnum
+    {
+        string StringValue { get; set; }
+    }
+
+    /// <summary>An array type told before and after it is streamed.</summary>
+    public interface ICustomArrayType
+    {
+        Type ElementType { get; }
+
+        void BeforeReadArray();
+        void AfterReadArray();
+        void BeforeWriteArray();
+        void AfterWriteArray();
     }
 }
 

@@ -2,10 +2,11 @@
 // A message holds named values (structures nest as named values, arrays as lists) and streams them
 // to and from a compact binary form (the wire format of this replacement's BinMessage).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
+using System.Xml;
 using RemObjects.SDK.Server;
 using RemObjects.SDK.Types;
 
@@ -61,10 +62,14 @@ namespace RemObjects.SDK
         }
     }
 
-    /// <summary>Reads and writes named values; structures stream themselves through it (Read/WriteComplex).</summary>
+    /// <summary>
+    /// Reads and writes named values; structures stream themselves through it (Read/WriteComplex). Read and Write
+    /// pick the typed member by the value's type; a derived serializer (another wire form) overrides the typed members.
+    /// </summary>
     public abstract class Serializer
     {
         private NamedValues _current = new NamedValues();
+        private readonly Stack<NamedValues> _objects = new Stack<NamedValues>();
 
         protected Serializer()
         {
@@ -73,45 +78,215 @@ namespace RemObjects.SDK
 
         public bool RecordStrictOrder { get; set; }
 
+        /// <summary>Makes the structures, custom enums and custom arrays read by name, where set.</summary>
+        public ITypeFactory TypeFactory { get; set; }
+
         public NamedValues Values
         {
             get { return _current; }
             protected set { _current = value ?? new NamedValues(); }
         }
 
-        public void WriteAnsiString(string name, string value) { _current.Set(name, value); }
-        public void WriteUtf8String(string name, string value) { _current.Set(name, value); }
-        public void WriteWideString(string name, string value) { _current.Set(name, value); }
-        public void WriteInt32(string name, int value) { _current.Set(name, value); }
-        public void WriteInt64(string name, long value) { _current.Set(name, value); }
-        public void WriteDouble(string name, double value) { _current.Set(name, value); }
-        public void WriteBoolean(string name, bool value) { _current.Set(name, value); }
-        public void WriteDateTime(string name, DateTime value) { _current.Set(name, value); }
-        public void WriteGuid(string name, Guid value) { _current.Set(name, value); }
-        public void WriteDecimal(string name, decimal value) { _current.Set(name, value); }
+        public abstract void WriteToStream(Stream aStream);
+        public abstract void ReadFromStream(Stream aStream);
 
-        public string ReadAnsiString(string name) { return (string)Read(name, typeof(string), StreamingFormat.AnsiString); }
-        public string ReadUtf8String(string name) { return (string)Read(name, typeof(string), StreamingFormat.Utf8String); }
-        public string ReadWideString(string name) { return (string)Read(name, typeof(string), StreamingFormat.WideString); }
-        public int ReadInt32(string name) { return (int)Read(name, typeof(int), StreamingFormat.Default); }
-        public long ReadInt64(string name) { return (long)Read(name, typeof(long), StreamingFormat.Default); }
-        public double ReadDouble(string name) { return (double)Read(name, typeof(double), StreamingFormat.Default); }
-        public bool ReadBoolean(string name) { return (bool)Read(name, typeof(bool), StreamingFormat.Default); }
-        public DateTime ReadDateTime(string name) { return (DateTime)Read(name, typeof(DateTime), StreamingFormat.Default); }
-        public Guid ReadGuid(string name) { return (Guid)Read(name, typeof(Guid), StreamingFormat.Default); }
-        public decimal ReadDecimal(string name) { return (decimal)Read(name, typeof(decimal), StreamingFormat.Default); }
+        public virtual void WriteAnsiString(string name, string value) { _current.Set(name, value); }
+        public virtual void WriteUtf8String(string name, string value) { _current.Set(name, value); }
+        public virtual void WriteWideString(string name, string value) { _current.Set(name, value); }
+        public virtual void WriteInt32(string name, int value) { _current.Set(name, value); }
+        public virtual void WriteInt64(string name, long value) { _current.Set(name, value); }
+        public virtual void WriteDouble(string name, double value) { _current.Set(name, value); }
+        public virtual void WriteBoolean(string name, bool value) { _current.Set(name, value); }
+        public virtual void WriteDateTime(string name, DateTime value) { _current.Set(name, value); }
+        public virtual void WriteGuid(string name, Guid value) { _current.Set(name, value); }
+        public virtual void WriteDecimal(string name, decimal value) { _current.Set(name, value); }
+        public virtual void WriteCurrency(string name, decimal value) { WriteDecimal(name, value); }
+        public virtual void WriteEnum(string name, Enum value) { _current.Set(name, ToWire(value, null)); }
+        public virtual void WriteCustomEnum(string name, ICustomEnum value) { WriteWideString(name, value.StringValue); }
+        public virtual void WriteVariant(string name, object value) { _current.Set(name, ToWire(value, null)); }
+        public virtual void WriteXml(string name, XmlNode value) { WriteWideString(name, value == null ? null : value.OuterXml); }
+        public virtual void WriteComplex(string name, ComplexType value) { _current.Set(name, ToWire(value, null)); }
+        public virtual void WriteArray(string name, Array value, StreamingFormat format) { _current.Set(name, ToWire(value, null)); }
+
+        public virtual void WriteBinary(string name, Stream value)
+        {
+            var memory = value as MemoryStream;
+            if (value != null && memory == null)
+            {
+                memory = new MemoryStream();
+                value.Position = 0;
+                value.CopyTo(memory);
+            }
+            _current.Set(name, memory == null ? null : memory.ToArray());
+        }
+
+        public virtual void WriteGenericArray(string name, IList value, StreamingFormat format)
+        {
+            if (value == null)
+            {
+                _current.Set(name, null);
+                return;
+            }
+            var items = new object[value.Count];
+            for (int i = 0; i < items.Length; i++)
+            {
+                items[i] = ToWire(value[i], null);
+            }
+            _current.Set(name, items);
+        }
+
+        public virtual void BeginWriteObject(string name, object value)
+        {
+            _objects.Push(_current);
+            _current = new NamedValues { TypeName = value == null ? null : value.GetType().Name };
+        }
+
+        public virtual void EndWriteObject(string name, object value)
+        {
+            var values = _current;
+            _current = _objects.Pop();
+            _current.Set(name, values);
+        }
+
+        public virtual string ReadAnsiString(string name) { return (string)ReadWire(name, typeof(string)); }
+        public virtual string ReadUtf8String(string name) { return (string)ReadWire(name, typeof(string)); }
+        public virtual string ReadWideString(string name) { return (string)ReadWire(name, typeof(string)); }
+        public virtual int ReadInt32(string name) { return (int)ReadWire(name, typeof(int)); }
+        public virtual long ReadInt64(string name) { return (long)ReadWire(name, typeof(long)); }
+        public virtual double ReadDouble(string name) { return (double)ReadWire(name, typeof(double)); }
+        public virtual bool ReadBoolean(string name) { return (bool)ReadWire(name, typeof(bool)); }
+        public virtual DateTime ReadDateTime(string name) { return (DateTime)ReadWire(name, typeof(DateTime)); }
+        public virtual Guid ReadGuid(string name) { return (Guid)ReadWire(name, typeof(Guid)); }
+        public virtual decimal ReadDecimal(string name) { return (decimal)ReadWire(name, typeof(decimal)); }
+        public virtual decimal ReadCurrency(string name) { return ReadDecimal(name); }
+        public virtual Binary ReadBinary(string name) { return (Binary)ReadWire(name, typeof(Binary)); }
+        public virtual Enum ReadEnum(string name, Type type) { return (Enum)ReadWire(name, type); }
+        public virtual object ReadVariant(string name) { return ReadWire(name, typeof(object)); }
+        public virtual ComplexType ReadComplex(string name, Type type) { return (ComplexType)ReadWire(name, type); }
+        public virtual Array ReadArray(string name, Type type, StreamingFormat format) { return (Array)ReadWire(name, type); }
+
+        public virtual ICustomEnum ReadCustomEnum(string name)
+        {
+            var value = TypeFactory.CreateEnum();
+            value.StringValue = ReadWideString(name);
+            return value;
+        }
+
+        public virtual XmlNode ReadXml(string name)
+        {
+            var xml = ReadWideString(name);
+            if (string.IsNullOrEmpty(xml))
+            {
+                return null;
+            }
+            var document = new XmlDocument();
+            document.XmlResolver = null;
+            document.LoadXml(xml);
+            return document.DocumentElement;
+        }
+
+        public virtual IList ReadGenericArray(string name, Type type, StreamingFormat format)
+        {
+            var items = (object[])ReadWire(name, typeof(object[]));
+            if (items == null)
+            {
+                return null;
+            }
+            var list = (IList)Activator.CreateInstance(type);
+            var elementType = type.IsGenericType ? type.GetGenericArguments()[0] : type.BaseType.GetGenericArguments()[0];
+            foreach (var item in items)
+            {
+                list.Add(FromWire(item, elementType));
+            }
+            return list;
+        }
+
+        public virtual object BeginReadObject(string name, Type type)
+        {
+            var values = ReadWire(name, typeof(object)) as NamedValues;
+            if (values == null)
+            {
+                return null;
+            }
+            _objects.Push(_current);
+            _current = values;
+            return Activator.CreateInstance(type);
+        }
+
+        public virtual void EndReadObject(string name, object value)
+        {
+            _current = _objects.Pop();
+        }
 
         public void Write(string name, object value, Type type)
         {
             Write(name, value, type, StreamingFormat.Default);
         }
 
+        public void Write(string name, object value, StreamingFormat format)
+        {
+            Write(name, value, value == null ? null : value.GetType(), format);
+        }
+
         public void Write(string name, object value, Type type, StreamingFormat format)
         {
-            _current.Set(name, ToWire(value, type));
+            if (type == null || type == typeof(object) || (value == null && type.IsValueType)) WriteVariant(name, value);
+            else if (type == typeof(string) && format == StreamingFormat.AnsiString) WriteAnsiString(name, (string)value);
+            else if (type == typeof(string) && format == StreamingFormat.Utf8String) WriteUtf8String(name, (string)value);
+            else if (type == typeof(string)) WriteWideString(name, (string)value);
+            else if (type == typeof(int)) WriteInt32(name, (int)value);
+            else if (type == typeof(long)) WriteInt64(name, (long)value);
+            else if (type == typeof(double)) WriteDouble(name, (double)value);
+            else if (type == typeof(bool)) WriteBoolean(name, (bool)value);
+            else if (type == typeof(DateTime)) WriteDateTime(name, (DateTime)value);
+            else if (type == typeof(Guid)) WriteGuid(name, (Guid)value);
+            else if (type == typeof(decimal)) WriteDecimal(name, (decimal)value);
+            else if (type == typeof(byte[])) WriteBinary(name, value == null ? null : new Binary((byte[])value));
+            else if (typeof(Stream).IsAssignableFrom(type)) WriteBinary(name, (Stream)value);
+            else if (typeof(XmlNode).IsAssignableFrom(type)) WriteXml(name, (XmlNode)value);
+            else if (typeof(ComplexType).IsAssignableFrom(type)) WriteComplex(name, (ComplexType)value);
+            else if (typeof(ICustomEnum).IsAssignableFrom(type)) WriteCustomEnum(name, (ICustomEnum)value);
+            else if (type.IsEnum) WriteEnum(name, (Enum)value);
+            else if (type.IsArray) WriteArray(name, (Array)value, format);
+            else if (typeof(IList).IsAssignableFrom(type)) WriteGenericArray(name, (IList)value, format);
+            else if (type == typeof(byte) || type == typeof(sbyte) || type == typeof(short) || type == typeof(ushort)) WriteInt32(name, Convert.ToInt32(value));
+            else if (type == typeof(uint) || type == typeof(ulong)) WriteInt64(name, Convert.ToInt64(value));
+            else if (type == typeof(float)) WriteDouble(name, Convert.ToDouble(value));
+            else WriteVariant(name, value);
         }
 
         public object Read(string name, Type type, StreamingFormat format)
+        {
+            if (type == null || type == typeof(object)) return ReadVariant(name);
+            if (type == typeof(string) && format == StreamingFormat.AnsiString) return ReadAnsiString(name);
+            if (type == typeof(string) && format == StreamingFormat.Utf8String) return ReadUtf8String(name);
+            if (type == typeof(string)) return ReadWideString(name);
+            if (type == typeof(int)) return ReadInt32(name);
+            if (type == typeof(long)) return ReadInt64(name);
+            if (type == typeof(double)) return ReadDouble(name);
+            if (type == typeof(bool)) return ReadBoolean(name);
+            if (type == typeof(DateTime)) return ReadDateTime(name);
+            if (type == typeof(Guid)) return ReadGuid(name);
+            if (type == typeof(decimal)) return ReadDecimal(name);
+            if (type == typeof(byte[]))
+            {
+                var binary = ReadBinary(name);
+                return binary == null ? null : binary.ToArray();
+            }
+            if (typeof(Binary).IsAssignableFrom(type)) return ReadBinary(name);
+            if (typeof(XmlNode).IsAssignableFrom(type)) return ReadXml(name);
+            if (typeof(ComplexType).IsAssignableFrom(type)) return ReadComplex(name, type);
+            if (typeof(ICustomEnum).IsAssignableFrom(type)) return ReadCustomEnum(name);
+            if (type.IsEnum) return ReadEnum(name, type);
+            if (type.IsArray) return ReadArray(name, type, format);
+            if (typeof(IList).IsAssignableFrom(type)) return ReadGenericArray(name, type, format);
+            if (type == typeof(byte) || type == typeof(sbyte) || type == typeof(short) || type == typeof(ushort)) return Convert.ChangeType(ReadInt32(name), type);
+            if (type == typeof(uint) || type == typeof(ulong)) return Convert.ChangeType(ReadInt64(name), type);
+            if (type == typeof(float)) return (float)ReadDouble(name);
+            return FromWire(ReadVariant(name), type);
+        }
+
+        private object ReadWire(string name, Type type)
         {
             object wire;
             _current.TryGet(name, out wire);
@@ -204,7 +379,7 @@ namespace RemObjects.SDK
             if (typeof(ComplexType).IsAssignableFrom(type))
             {
                 var values = (NamedValues)wire;
-                var complex = CreateComplex(ResolveComplexType(values.TypeName, type));
+                var complex = (ComplexType)TypeManager.CreateInstance(ResolveComplexType(values.TypeName, type));
                 var outer = _current;
                 _current = values;
                 try
@@ -257,17 +432,6 @@ namespace RemObjects.SDK
                 }
             }
             return declared;
-        }
-
-        private static ComplexType CreateComplex(Type type)
-        {
-            var remotable = (RemotableAttribute)Attribute.GetCustomAttribute(type, typeof(RemotableAttribute), false);
-            if (remotable != null && remotable.ActivatorClass != null)
-            {
-                var activator = (ITypeActivator)Activator.CreateInstance(remotable.ActivatorClass);
-                return (ComplexType)activator.CreateInstance();
-            }
-            return (ComplexType)Activator.CreateInstance(type);
         }
     }
 
@@ -390,9 +554,6 @@ namespace RemObjects.SDK
             clone.ClientID = ClientID;
             return clone;
         }
-
-        public abstract void WriteToStream(Stream aStream);
-        public abstract void ReadFromStream(Stream aStream);
 
         protected void SetHeader(MessageType type, Guid clientId, string library, string interfaceName, string messageName, NamedValues values)
         {

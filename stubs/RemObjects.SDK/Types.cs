@@ -147,6 +147,34 @@ namespace RemObjects.SDK
             }
         }
 
+        /// <summary>Creates a remotable type by its name, through its activator where it names one.</summary>
+        public static object CreateInstanceOfType(string typeName)
+        {
+            foreach (var assembly in SearchAssemblies())
+            {
+                foreach (var type in TypesOf(assembly))
+                {
+                    if (type.Name == typeName || type.FullName == typeName)
+                    {
+                        return CreateInstance(type);
+                    }
+                }
+            }
+            throw new ROException(string.Format("Unknown type {0}.", typeName));
+        }
+
+        /// <summary>The generated activators derive from TypeActivator or implement ITypeActivator: both are ITypeActivator.</summary>
+        internal static object CreateInstance(Type type)
+        {
+            var remotable = (RemotableAttribute)Attribute.GetCustomAttribute(type, typeof(RemotableAttribute), false);
+            if (remotable != null && remotable.ActivatorClass != null)
+            {
+                var activator = (ITypeActivator)Activator.CreateInstance(remotable.ActivatorClass);
+                return activator.CreateInstance();
+            }
+            return Activator.CreateInstance(type);
+        }
+
         internal static Type[] TypesOf(Assembly assembly)
         {
             try

@@ -67,10 +67,8 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Tests
         [Fact]
         public void FindServersAndFindCamerasReadTheDvrTablesAndRefuseAnUnknownKey()
         {
-            // In process, as the host activates the service: the RemObjects stand-in's client can not yet read
-            // DNACamera/DNADVRServer answers (its Serializer.CreateComplex casts the ITypeActivator activators to
-            // TypeActivator); the refusal goes through the module's proxy and the host.
-            var cameras = (IFlexV1_Camera)new FlexV1_Camera_Activator().CreateInstance();
+            // Through the module's proxy and the host, as a client calls it
+            var cameras = CoFlexV1_Camera.Create(server.Url("bin"));
 
             var servers = cameras.FindServers(CamerasServer.ApiKey);
             Assert.Equal(new[] { 1, 2, 3, 4 }, servers.Select(s => s.Index).OrderBy(i => i).ToArray());
@@ -85,7 +83,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Tests
             Assert.Equal(257L, lobby.PackedAddress);
             Assert.True(lobby.PTZControl);
 
-            var refused = Assert.ThrowsAny<Exception>(() => CoFlexV1_Camera.Create(server.Url("bin")).FindCameras("unknown-key"));
+            var refused = Assert.ThrowsAny<Exception>(() => cameras.FindCameras("unknown-key"));
             Assert.Contains("FindCameras", refused.Message);
         }
 

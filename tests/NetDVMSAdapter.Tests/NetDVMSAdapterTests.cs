@@ -132,6 +132,10 @@ namespace NetDVMSAdapter.Tests
             Assert.Equal("500", (string)box.Element(Server + "right"));
             Assert.Equal(adapter.GetTokenString(), (string)box.Element(Server + "token"));
 
+            camera.SetPanTiltRelative(PTZRelativeDirection.Left);
+            XElement pan = LastCommand("PTZMoveRelative").Descendants(Server + "movement").Single(m => (string)m.Element(Server + "name") == "pan");
+            Assert.Equal("-1", (string)pan.Element(Server + "value"));
+
             camera.InvokePreset(1);
             Assert.Equal("Desk", (string)LastCommand("PTZMoveToPreset").Element(Server + "presetName"));
 

@@ -487,8 +487,8 @@ namespace NetDVMSAdapter
             StringBuilder sb = new StringBuilder();
             sb.Append("<movement><name>tilt</name><value>" + tiltdir.ToString() + "</value></movement>");
             sb.Append("<speed><name>tilt</name><value>" + tiltspeed.ToString() + "</value></speed>");
-            sb.Append("<movement><name>pan</name><value>" + tiltdir.ToString() + "</value></movement>");
-            sb.Append("<speed><name>pan</name><value>" + tiltspeed.ToString() + "</value></speed>");
+            sb.Append("<movement><name>pan</name><value>" + pandir.ToString() + "</value></movement>");
+            sb.Append("<speed><name>pan</name><value>" + panspeed.ToString() + "</value></speed>");
             return sb.ToString();
         }
 

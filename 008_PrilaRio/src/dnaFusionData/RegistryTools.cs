@@ -25,7 +25,7 @@ namespace PrilaRio.dnaFusion.Operators
       List<OperatorProfile> profiles = new List<OperatorProfile>();
 
       var pools = dAT.GetDNAOperatorProfiles("") as DNAOperatorProfiles;
-      for (int index = 1; index < pools.Count; ++index)
+      for (int index = 1; index <= pools.Count; ++index)
       {
         var profile = pools[index] as DNAOperatorProfile;
         if (profile != null && !string.IsNullOrEmpty(profile.ProfileName))

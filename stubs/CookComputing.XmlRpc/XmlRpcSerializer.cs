@@ -65,6 +65,16 @@ namespace CookComputing.XmlRpc
             return param == null ? null : param["value"];
         }
 
+        // An enum value's name as declared first: where later members are other names (aliases) of the same
+        // value, ToString may give either name, and the server knows the first.
+        private static string EnumName(Type type, object value)
+        {
+            foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (Equals(field.GetValue(null), value))
+                    return field.Name;
+            return value.ToString();
+        }
+
         public void Serialize(XmlWriter writer, object value, EnumMapping enumMapping, NullMappingAction nullMapping)
         {
             writer.WriteStartElement("value");
@@ -78,7 +88,7 @@ namespace CookComputing.XmlRpc
             if (type.IsEnum)
             {
                 if (enumMapping == EnumMapping.String || enumMapping == EnumMapping.ByName)
-                    writer.WriteElementString("string", value.ToString());
+                    writer.WriteElementString("string", EnumName(type, value));
                 else
                     writer.WriteElementString("i4", Convert.ToInt64(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture));
             }

@@ -1,5 +1,5 @@
 // Plain stand-in for the Flex API server's data: operators, API keys of logged-on operators, persons,
-// credentials, one site of hardware with its live status, and the event log, all in memory.
+// credentials, one site of hardware with its live status, the site's reference lists, and the event log, all in memory.
 using System;
 using System.Collections.Generic;
 
@@ -21,6 +21,30 @@ namespace FlexServer
         public readonly List<Dictionary<string, object>> Doors = new List<Dictionary<string, object>>();
         public readonly Dictionary<long, Dictionary<string, object>> Status = new Dictionary<long, Dictionary<string, object>>();
         public readonly List<Dictionary<string, object>> Events = new List<Dictionary<string, object>>();
+
+        // The site's reference lists, by the method that returns them (the client caches them after log-on).
+        public readonly Dictionary<string, object[]> Lists = new Dictionary<string, object[]>
+        {
+            { "FlexV1.RetrievePersonnelTypes", Types("Employee", "Visitor", "Contractor") },
+            { "FlexV1.RetrieveCardTypes", Types("Standard", "Temporary") },
+            { "FlexV1.RetrieveDisabledReasons", Types("Lost", "Stolen", "Expired") },
+            { "FlexV1.RetrieveCardModes", new object[] { new Dictionary<string, object> { { "ID", 0 }, { "Description", "Normal" }, { "Multiplier", 1 } } } },
+            { "FlexV1.RetrieveTriggerCodes", Types("Access granted", "Access denied") },
+            { "FlexV1.RetrieveHostBasedMacros", Types("Disable keycard") },
+            { "FlexV1.RetrieveLocationEntities", new object[] { "Lobby", "Plant" } },
+            { "FlexV1.RetrieveDepartmentEntities", new object[] { "Security", "Facilities" } },
+            { "FlexV1.RetrieveTitleEntities", new object[] { "Guard", "Manager" } },
+            { "FlexV1.RetrieveSiteEntities", new object[] { "Site 1" } },
+            { "FlexV1.RetrieveCompanies", new object[] { new Dictionary<string, object> { { "UniqueKey", 7 }, { "Name", "Acme" }, { "City", "Springfield" } } } },
+            { "FlexV1_Hardware.FindAccessLevelGroups", new object[] { new Dictionary<string, object> { { "UniqueKey", 1 }, { "Name", "All Doors" }, { "Description", "All Doors" }, { "Enabled", true }, { "GroupType", "Legacy" } } } },
+            { "FlexV1_Hardware.FindDirectCommands", Types("Reset controller") },
+            { "FlexV1_Hardware.FindAssaCardFormats", new object[0] },
+            { "FlexV1_Hardware.FindSchindlerMasterGroups", new object[0] },
+            { "FlexV1_Hardware.FindExtendedCardFormats", new object[0] },
+            { "FlexV1_Events.RetrieveEventGroups", Types("Access", "Alarms", "Operator") },
+            { "FlexV1_Events.RetrieveEventDescriptions", new object[] { new Dictionary<string, object> { { "Index", 1 }, { "Description", "Operator logged on" }, { "GroupIndex", 3 }, { "Display", true }, { "Log", true } } } },
+            { "FlexV1_Events.PredefinedDispatches", Types("Guard dispatched", "Police notified") },
+        };
         int _nextKey = 1;
 
         public FlexStore()
@@ -80,6 +104,15 @@ namespace FlexServer
                 { "Masked", false }, { "ForcedOpen", false }, { "HeldOpen", false }, { "ForcedMasked", false }, { "HeldMasked", false },
                 { "LastTranCode", 0 }, { "LastUpdate", DateTime.Now }
             };
+        }
+
+        // TypeRecords numbered from 1.
+        static object[] Types(params string[] descriptions)
+        {
+            var types = new object[descriptions.Length];
+            for (var i = 0; i < descriptions.Length; i++)
+                types[i] = new Dictionary<string, object> { { "ID", i + 1 }, { "Description", descriptions[i] } };
+            return types;
         }
 
         // The packed hardware address, as the client's PackedAddress.Encode builds it.

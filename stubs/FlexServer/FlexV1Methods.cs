@@ -4,6 +4,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PrilaRio.dnaFusion.Flex.Common;
+using PrilaRio.dnaFusion.Flex.Host;
 
 namespace FlexServer
 {
@@ -23,6 +25,8 @@ namespace FlexServer
                         return new Dictionary<string, object> { { "Valid", false }, { "Message", "Invalid operator name or password." }, { "Level", "None" } };
                     store.Sessions[key] = name;
                 }
+                // the server's modules accept the key too (ServiceManager.CanInvoke)
+                Singleton<ServiceManager>.Instance.Add(new ApiClient(key));
                 store.AddEvent(name, null, "Operator logged on");
                 return new Dictionary<string, object>
                 {
@@ -35,12 +39,17 @@ namespace FlexServer
                 var name = store.CheckApiKey(p[0]);
                 lock (store.Lock)
                     store.Sessions.Remove((string)p[0]);
+                Singleton<ServiceManager>.Instance.Remove((string)p[0]);
                 store.AddEvent(name, null, "Operator logged off: " + p[2]);
                 return null;
             });
 
             server.Register("FlexPermissions.CanInvoke", p => { store.CheckApiKey(p[0]); return server.MethodNames; });
             server.Register("FlexV1.ClientSettings", p => { store.CheckApiKey(p[0]); return new object[0]; });
+
+            // Reference lists
+            foreach (var name in store.Lists.Keys.ToList())
+                server.Register(name, p => { store.CheckApiKey(p[0]); lock (store.Lock) return store.Lists[name]; });
 
             // Persons
             server.Register("FlexV1.AddPersonnelRecord", p => Add(store, p, store.Persons, (Dictionary<string, object>)p[1]));
@@ -71,6 +80,7 @@ namespace FlexServer
             server.Register("FlexV1.CredentialByID", p => Get(store, p, store.Credentials, (int)p[1], "Credential"));
             server.Register("FlexV1.DeleteCredential", p => Delete(store, p, store.Credentials, (int)p[1], "Credential"));
             server.Register("FlexV1.CredentialsByUserID", p => Where(store, p, store.Credentials.Values, c => Equals(c.Get("UserID"), p[1])));
+            server.Register("FlexV1.CredentialsByUserIdCount", p => Where(store, p, store.Credentials.Values, c => Equals(c.Get("UserID"), p[1])).Length);
             server.Register("FlexV1.CredentialByCardNumber", p =>
             {
                 var found = Where(store, p, store.Credentials.Values, c => Equals(c.Get("CardNumber"), p[1]));

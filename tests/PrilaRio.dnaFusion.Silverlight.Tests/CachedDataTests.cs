@@ -21,12 +21,6 @@ namespace PrilaRio.dnaFusion.Silverlight.Tests
         public CachedDataTests(OperatorClientFixture fixture)
         {
             _fixture = fixture;
-            // reference data of the site, served by the stand-in
-            _fixture.Server.Register("FlexV1.RetrieveLocationEntities", p => new[] { "Lobby", "Plant" });
-            _fixture.Server.Register("FlexV1.RetrieveCompanies", p => new object[]
-            {
-                new Dictionary<string, object> { { "UniqueKey", 7 }, { "Name", "Acme" }, { "City", "Springfield" } }
-            });
         }
 
         [Fact]
@@ -52,9 +46,10 @@ namespace PrilaRio.dnaFusion.Silverlight.Tests
             Assert.Equal("Acme", company.Name);
             Assert.Contains("Retrieve Companies...", updates);
 
-            // not offered by the server (FlexPermissions.CanInvoke): not asked for
+            Assert.Equal(new[] { "Employee", "Visitor", "Contractor" }, cache.PersonnelTypes.Select(t => t.Description));
+
+            // not offered by the server (FlexPermissions.CanInvoke; the Cameras module's): not asked for
             Assert.Null(cache.DVRServer);
-            Assert.Null(cache.TitleEntities);
             Assert.DoesNotContain("Retrieving DVR servers...", updates);
 
             cache.Reset();

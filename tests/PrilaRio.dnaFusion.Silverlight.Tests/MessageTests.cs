@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Threading;
 using PrilaRio.dnaFusion.Flex.V1;
 using PrilaRio.dnaFusion.Silverlight.Messages;
@@ -20,13 +19,6 @@ namespace PrilaRio.dnaFusion.Silverlight.Tests
         public MessageTests(OperatorClientFixture fixture)
         {
             _fixture = fixture;
-            var store = _fixture.Store;
-            _fixture.Server.Register("FlexV1.CredentialsByUserIdCount", p =>
-            {
-                store.CheckApiKey(p[0]);
-                lock (store.Lock)
-                    return store.Credentials.Values.Count(c => c.ContainsKey("UserID") && Equals(c["UserID"], p[1]));
-            });
         }
 
         [Fact]

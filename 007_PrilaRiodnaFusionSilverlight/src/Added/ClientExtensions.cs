@@ -5,11 +5,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows;
 using System.Windows.Media.Imaging;
-using PrilaRio.dnaFusion.Flex.V1;
 using RemObjects.SDK.Types;
 
 namespace PrilaRio.dnaFusion.Silverlight
@@ -161,18 +159,6 @@ namespace PrilaRio.dnaFusion.Silverlight
             {
                 get { return false; }
             }
-        }
-
-        /// <summary>A copy of the access level group (its readable and writable properties), to be added as a new one.</summary>
-        public static DNAAccessLevelGroup Clone(this DNAAccessLevelGroup group)
-        {
-            var copy = new DNAAccessLevelGroup();
-            foreach (var property in typeof(DNAAccessLevelGroup).GetProperties(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0)
-                    property.SetValue(copy, property.GetValue(group, null), null);
-            }
-            return copy;
         }
     }
 }

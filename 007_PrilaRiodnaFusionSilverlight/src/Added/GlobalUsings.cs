@@ -8,3 +8,6 @@ global using SiAuto = Gurock.SmartInspect.SiAuto;
 // their namespaces (in the Silverlight client they were visible to every file).
 global using Common;
 global using FlexAPI;
+// The InfoReady rows' members the Flex client supplies beside its records, for the windows that name the records
+// without importing their namespace.
+global using static PrilaRio.dnaFusion.Flex.V1.FlexRecordExtensions;

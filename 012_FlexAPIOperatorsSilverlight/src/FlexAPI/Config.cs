@@ -18,6 +18,14 @@ namespace FlexAPI
         }
 
         /// <summary>
+        /// The Flex server's photo upload address (multipart form: ApiKey, UserID, image).
+        /// </summary>
+        public Uri UploadImageURL
+        {
+            get { return new Uri(CheckServiceUrl(FlexAPI, "/FlexV1_UploadImage")); }
+        }
+
+        /// <summary>
         /// Returns the address of a path on the server given by url.
         /// </summary>
         public string CheckServiceUrl(string url, string path)

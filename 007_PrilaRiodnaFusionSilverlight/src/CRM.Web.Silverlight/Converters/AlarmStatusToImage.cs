@@ -15,16 +15,16 @@ namespace PrilaRio.dnaFusion.Silverlight
                 var status = (DNAAlarmStatus)value;
                 switch (status)
                 {
-                    case DNAAlarmStatus.Acknowledge:
+                    case DNAAlarmStatus.Acknowledged:
                         return ToImage("Flag Acknowledged.png");
 
-                    case DNAAlarmStatus.Alarm:
+                    case DNAAlarmStatus.InAlarm:
                         return ToImage("Flag Alarm.png");
 
                     case DNAAlarmStatus.Normal:
                         return ToImage("Flag Clear.png");
 
-                    case DNAAlarmStatus.Clear:
+                    case DNAAlarmStatus.ReturnToNormal:
                         return ToImage("Flag Normal.png");
                 }
             }

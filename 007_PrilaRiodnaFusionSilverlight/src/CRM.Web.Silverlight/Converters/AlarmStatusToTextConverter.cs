@@ -24,10 +24,10 @@ namespace PrilaRio.dnaFusion.Silverlight
 
             switch (alarmStatus)
             {
-                case DNAAlarmStatus.Acknowledge:
+                case DNAAlarmStatus.Acknowledged:
                     return "ACK";
 
-                case DNAAlarmStatus.Alarm:
+                case DNAAlarmStatus.InAlarm:
                     return "Alarm";
 
                 case DNAAlarmStatus.Normal:
@@ -36,10 +36,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 case DNAAlarmStatus.Unknown:
                     return "Unknown";
 
-                case DNAAlarmStatus.Clear:
+                case DNAAlarmStatus.ReturnToNormal:
                     return "RTN";
 
-                case DNAAlarmStatus.Trouble:
+                case DNAAlarmStatus.NotMonitored:
                     return "Normal";
             }
 

@@ -1339,7 +1339,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                                         return false;
 
                                     var level = dropParam.DraggedItem as DNAAccessLevel;
-                                    return level.LevelType == DNAAccessLevelType.Legacy;
+                                    return level.LevelType == DNAAccessLevelType.LevelType_Normal;
                                 }
                                 else if( dropParam.DraggedItem is DoorViewModel )
                                 {
@@ -2012,7 +2012,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                                 byte[] template = ( enroll.DataContext as BioscryptModel ).Template;
                                 var service = new FlexV1();
                                 service.Url = Common.ServiceContainer.Resolve<Config>().ServiceUrl;
-                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.Bioscrypt, template );
+                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.TypeBIO_None, template );
                             }
                         };
                         enroll.ShowDialog();
@@ -2049,7 +2049,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                                 byte[] template = ( enroll.DataContext as Handkey2Model ).TemplateVector;
                                 var service = new FlexV1();
                                 service.Url = Common.ServiceContainer.Resolve<Config>().ServiceUrl;
-                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.Handkey, template );
+                                service.StoreBiometricData( Common.ServiceContainer.Resolve<APIKey>(), credentialId, BIOType.TypeBIO_Handkey, template );
                             }
                         };
                         enroll.ShowDialog();

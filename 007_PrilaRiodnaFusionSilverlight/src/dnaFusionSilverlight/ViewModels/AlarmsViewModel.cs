@@ -84,8 +84,8 @@ namespace PrilaRio.dnaFusion.Silverlight
 			{
 				return _AcknowledgeAlarmCommand ??
 					   (_AcknowledgeAlarmCommand = new DelegateCommand(p => { HandleAlarm(SelectedAlarm, PendingAlarm.Acknowledge); },
-						   p => SelectedAlarm != null && ((SelectedAlarm.Status == DNAAlarmStatus.Alarm ||
-								   SelectedAlarm.Status == DNAAlarmStatus.Trouble) &&
+						   p => SelectedAlarm != null && ((SelectedAlarm.Status == DNAAlarmStatus.classOutstanding ||
+								   SelectedAlarm.Status == DNAAlarmStatus.classPending) &&
 								   PriorityToRight(SelectedAlarm.Priority, UserRights.erAckManual).Value(cache.Profile.Rights) == 1))
 					   .ListenOn(this, p => p.SelectedAlarm));
 			}
@@ -98,7 +98,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 			{
 				return _ClearAlarmCommand ??
 					   (_ClearAlarmCommand = new DelegateCommand(p => { HandleAlarm(SelectedAlarm, PendingAlarm.Clear); },
-						   p => SelectedAlarm != null && (SelectedAlarm.Status == DNAAlarmStatus.Acknowledge &&
+						   p => SelectedAlarm != null && (SelectedAlarm.Status == DNAAlarmStatus.classAcknowledged &&
 								   PriorityToRight(SelectedAlarm.Priority, UserRights.erAckManual).Value(cache.Profile.Rights) == 1))
 					   .ListenOn(this, p => p.SelectedAlarm));
 			}

@@ -97,5 +97,47 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras
             }, __UserData, __CancellationToken);
             return tcs.Task;
         }
+
+        [XmlRpcMethod("FlexV1_Camera.MoveCamera")]
+        [XmlRpcEnumMapping(EnumMapping.String)]
+        public virtual void MoveCamera(string apiKey, int camera, PTZMovement movement)
+        {
+            base.Invoke(this, "MoveCamera", new object[] { apiKey, camera, movement });
+        }
+
+        public virtual IAsyncResult BeginMoveCamera(string apiKey, int camera, PTZMovement movement, AsyncCallback __Callback, object __UserData, CancellationToken __CancellationToken = default(CancellationToken))
+        {
+            return base.BeginInvoke("MoveCamera", new object[] { apiKey, camera, movement }, this, __Callback, __UserData, __CancellationToken);
+        }
+
+        public virtual void EndMoveCamera(IAsyncResult asyncResult)
+        {
+            base.EndInvoke(asyncResult);
+        }
+
+        public virtual Task MoveCamera(APIKey apiKey, int camera, PTZMovement movement, object __UserData = null, CancellationToken __CancellationToken = default(CancellationToken))
+        {
+            var tcs = new TaskCompletionSource<object>();
+            this.BeginMoveCamera(apiKey.ToString(), camera, movement, delegate(IAsyncResult lAsyncResult)
+            {
+                try
+                {
+                    if (((XmlRpcAsyncResult)lAsyncResult).IsAborted)
+                    {
+                        tcs.SetCanceled();
+                    }
+                    else if (!tcs.Task.IsCompleted)
+                    {
+                        this.EndMoveCamera(lAsyncResult);
+                        tcs.SetResult(null);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    tcs.SetException(ex);
+                }
+            }, __UserData, __CancellationToken);
+            return tcs.Task;
+        }
     }
 }

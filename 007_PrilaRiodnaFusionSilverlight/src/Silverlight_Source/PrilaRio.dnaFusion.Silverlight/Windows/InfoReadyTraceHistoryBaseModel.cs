@@ -180,6 +180,9 @@ namespace PrilaRio.dnaFusion.Silverlight
 
                             switch (type)
                             {
+                                case DNAHardwareType.Access4200:
+                                case DNAHardwareType.ReaderExpander:
+                                case DNAHardwareType.Access2DoorAC:
                                 case DNAHardwareType.Door:
                                     var dlg = new InfoReadyDoorTraceHistory(th.AddressDescription, th.HardwareDescription, a, b, c);
                                     dlg.Show();

@@ -20,14 +20,14 @@ namespace PrilaRio.dnaFusion.Silverlight {
             TimeOfDayPicker.SelectableDateEnd = DateTime.Now.AddMinutes(16383);
             TimeOfDayPicker.SelectedValue = DateTime.Now.AddHours(1);
             DoorMode.ItemsSource = new Dictionary<DNADoorMode, string> {
-                {DNADoorMode.Disable, "Disabled"},
+                {DNADoorMode.Disabled, "Disabled"},
                 {DNADoorMode.Unlocked, "Unlocked"},
                 {DNADoorMode.Locked, "Locked"},
-                {DNADoorMode.FacilityCodeOnly, "Facility Code"},
+                {DNADoorMode.FacilityCode, "Facility Code"},
                 {DNADoorMode.CardOnly, "Card Only"},
-                {DNADoorMode.PinOnly, "Pin Only"},
-                {DNADoorMode.CardAndPinRequired, "Card and Pin"},
-                {DNADoorMode.CardOrPinRequired, "Card or Pin"}
+                {DNADoorMode.PinPadOnly, "Pin Only"},
+                {DNADoorMode.CardAndPinPad, "Card and Pin"},
+                {DNADoorMode.CardOrPinPad, "Card or Pin"}
             };
         }
 

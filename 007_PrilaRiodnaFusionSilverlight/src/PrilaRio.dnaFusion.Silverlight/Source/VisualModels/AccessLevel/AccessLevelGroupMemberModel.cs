@@ -23,7 +23,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             Group = group;
             Children = new RadObservableCollection<object>();
             CanPopulate = true;
-            if (group.GroupType == DNAAccessLevelType.Legacy)
+            if (group.GroupType == DNAAccessLevelType.Controller)
                 Populate = RetrieveAccessLevels;
             else
                 Populate = RetrieveGroupMembers;

@@ -6,6 +6,10 @@ namespace PrilaRio.dnaFusion.Flex.V1
     public enum BIOType
     {
         Bioscrypt,
-        Handkey
+        Handkey,
+        // The names the operator client (007) stores enrolled templates under: the Bioscrypt enrollment passes
+        // TypeBIO_None (the first value, Bioscrypt's).
+        TypeBIO_None = Bioscrypt,
+        TypeBIO_Handkey = Handkey
     }
 }

@@ -11,6 +11,12 @@ namespace PrilaRio.dnaFusion.Flex.V1
         CardOnly,
         PinOnly,
         CardAndPinRequired,
-        CardOrPinRequired
+        CardOrPinRequired,
+        // The names the operator client's (007) temporary door override uses.
+        Disabled = Disable,
+        FacilityCode = FacilityCodeOnly,
+        PinPadOnly = PinOnly,
+        CardAndPinPad = CardAndPinRequired,
+        CardOrPinPad = CardOrPinRequired
     }
 }

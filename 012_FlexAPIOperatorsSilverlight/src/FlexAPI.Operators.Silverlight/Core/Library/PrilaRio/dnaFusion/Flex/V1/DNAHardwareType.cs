@@ -37,6 +37,15 @@ namespace PrilaRio.dnaFusion.Flex.V1
         Station,
         Channel,
         Camera,
-        Expanded
+        Expanded,
+        // The types the operator client (007) tests events and packed addresses for: no hardware, and the
+        // door-like devices (within the six bits of a packed address's hardware type).
+        None2 = None,
+        Elevator = 33,
+        ADA,
+        WirelessLock,
+        Access4200,
+        ReaderExpander,
+        Access2DoorAC
     }
 }

@@ -1,10 +1,11 @@
-// Members the operator client calls on the Flex V1 client library (012) in their Silverlight form: the
-// Begin* calls without the user-state argument, and the elevator commands without callbacks (errors are shown
-// to the operator). Each forwards to the library's full form.
+// Members the operator client (007) calls on the Flex V1 client in their Silverlight form: the Begin* calls
+// without the user-state argument, and the elevator and door commands without callbacks (an error is logged and
+// shown to the operator as an error toast). Each forwards to the library's full form.
 using System;
-using PrilaRio.dnaFusion.Flex.V1;
+using System.ComponentModel;
+using FlexAPI;
 
-namespace PrilaRio.dnaFusion.Silverlight
+namespace PrilaRio.dnaFusion.Flex.V1
 {
     public static class FlexV1Extensions
     {
@@ -50,12 +51,36 @@ namespace PrilaRio.dnaFusion.Silverlight
 
         public static void UnlockFloors(this DNAElevator elevator, APIKey apiKey, string url, int[] floors)
         {
-            elevator.UnlockFloors(apiKey, url, floors, () => { }, ExceptionHandling.LogAndDisplay);
+            elevator.UnlockFloors(apiKey, url, floors, () => { }, ShowError);
         }
 
         public static void ControlDoorModeCancelTemporaryOverride(this DNAElevator elevator, APIKey apiKey, string url)
         {
-            elevator.ControlDoorModeCancelTemporaryOverride(apiKey, url, () => { }, ExceptionHandling.LogAndDisplay);
+            elevator.ControlDoorModeCancelTemporaryOverride(apiKey, url, () => { }, ShowError);
+        }
+
+        public static void ControlDoorModeTemporaryOverrideIndefinite(this IDoorType door, APIKey apiKey, string url, DNADoorMode doorMode)
+        {
+            door.ControlDoorModeTemporaryOverrideIndefinite(apiKey, url, doorMode, () => { }, ShowError);
+        }
+
+        public static void ControlDoorModeTemporaryOverrideByMinutes(this IDoorType door, APIKey apiKey, string url, DNADoorMode doorMode, int minutes)
+        {
+            door.ControlDoorModeTemporaryOverrideByMinutes(apiKey, url, doorMode, minutes, () => { }, ShowError);
+        }
+
+        public static void ControlDoorModeTemporaryOverrideByTimeOfDay(this IDoorType door, APIKey apiKey, string url, DNADoorMode doorMode, DateTime timeOfDay)
+        {
+            door.ControlDoorModeTemporaryOverrideByTimeOfDay(apiKey, url, doorMode, timeOfDay, () => { }, ShowError);
+        }
+
+        private static void ShowError(Exception ex)
+        {
+            SiAuto.Main.LogException(ex);
+            global::Common.ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
+            {
+                global::Common.ServiceContainer.Resolve<global::Toast.Toast>().Error(ex.Message, "Error");
+            }), null);
         }
     }
 }

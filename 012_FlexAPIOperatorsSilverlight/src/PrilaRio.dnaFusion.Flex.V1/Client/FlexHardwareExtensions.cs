@@ -1,21 +1,18 @@
-// Members of the Silverlight Flex V1 records that the operator client uses and the client library's copies (012,
-// from 018) lack, supplied as C# 14 extension members without changing the library:
+// Members of the Flex V1 records that the operator client (007) uses and this library's copies (from 018) lack,
+// supplied as C# 14 extension members beside the records:
 // - a sub-controller's and a time schedule's live status: the status poller takes IDNAStatus, which these records
 //   do not implement, so each record subscribes through a status holder of its packed address;
 // - a time schedule's packed address; a sub-controller's points (as DNAElevator.RetrievePoints does for elevators);
 // - the personnel record's IsValidChanged / IsModifiedChanged notifications, raised from its IsValid / IsModified
-//   property changes (ComplexType raises those);
-// - the hardware types the client tests for that the Flex V1 1.27 enumeration does not have (the server never
-//   sends them: the values lie outside the enumeration).
+//   property changes (ComplexType raises those).
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using CookComputing.XmlRpc;
 using FlexAPI;
-using PrilaRio.dnaFusion.Flex.V1;
 
-namespace PrilaRio.dnaFusion.Silverlight
+namespace PrilaRio.dnaFusion.Flex.V1
 {
     public static class FlexHardwareExtensions
     {
@@ -143,36 +140,6 @@ namespace PrilaRio.dnaFusion.Silverlight
                     events.IsModifiedChanged(person, new System.EventArgs<bool>(person.IsModified));
             };
             return events;
-        }
-
-        extension(DNAHardwareType)
-        {
-            public static DNAHardwareType None2 { get { return (DNAHardwareType)(-1); } }
-            public static DNAHardwareType Elevator { get { return (DNAHardwareType)1001; } }
-            public static DNAHardwareType ADA { get { return (DNAHardwareType)1002; } }
-            public static DNAHardwareType WirelessLock { get { return (DNAHardwareType)1003; } }
-            public static DNAHardwareType Access4200 { get { return (DNAHardwareType)1004; } }
-            public static DNAHardwareType ReaderExpander { get { return (DNAHardwareType)1005; } }
-            public static DNAHardwareType Access2DoorAC { get { return (DNAHardwareType)1006; } }
-        }
-    }
-
-    /// <summary>The Flex API's camera commands the client library's FlexV1_Camera lacks (FlexV1_Camera.MoveCamera).</summary>
-    public class FlexV1_CameraControl : FlexV1_Base
-    {
-        [XmlRpcMethod("FlexV1_Camera.MoveCamera"), XmlRpcEnumMapping(EnumMapping.String)]
-        public virtual void MoveCamera(string apiKey, int camera, PrilaRio.dnaFusion.Flex.V1.Cameras.PTZMovement movement)
-        {
-            Invoke(this, "MoveCamera", new object[] { apiKey, camera, movement });
-        }
-    }
-
-    public static class FlexV1CameraExtensions
-    {
-        public static System.Threading.Tasks.Task MoveCamera(this PrilaRio.dnaFusion.Flex.V1.Cameras.FlexV1_Camera camera, APIKey apiKey, int index, PrilaRio.dnaFusion.Flex.V1.Cameras.PTZMovement movement)
-        {
-            var url = camera.Url;
-            return System.Threading.Tasks.Task.Run(() => new FlexV1_CameraControl { Url = url }.MoveCamera(apiKey.ToString(), index, movement));
         }
     }
 }

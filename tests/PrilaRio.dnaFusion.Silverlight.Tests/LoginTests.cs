@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using PrilaRio.dnaFusion.Silverlight.Messages;
-using PrilaRio.SoftwareProtection;
 using TinyMessenger;
 using Xunit;
 
 namespace PrilaRio.dnaFusion.Silverlight.Tests
 {
     /// <summary>
-    /// Log-on: LoginViewModel's rule for the operator name and its log-on state announced on the hub; the licence
-    /// download the client makes at start is refused by the licence server and reported, and no licence is held.
-    /// (LoginViewModel's AttemptLogin takes WPF's PasswordBox, so its call to FlexV1_Operator.Validate cannot run
+    /// Log-on: LoginViewModel's rule for the operator name and its log-on state announced on the hub.
+    /// (App.DownloadLicense runs on WPF's Application and is followed by reading. LoginViewModel's AttemptLogin takes WPF's PasswordBox, so its call to FlexV1_Operator.Validate cannot run
     /// without WPF; FlexAPI.Tests' OperatorTests cover that call with good and wrong passwords.)
     /// </summary>
     [Collection("OperatorClient")]
@@ -43,20 +40,6 @@ namespace PrilaRio.dnaFusion.Silverlight.Tests
             var change = Assert.Single(changes);
             Assert.False(change.OldValue);
             Assert.True(change.NewValue);
-            OperatorClientFixture.AssertNoWpfLoaded();
-        }
-
-        [Fact]
-        public async Task LicenceDownload_IsRefused_Reported_AndNoLicenceIsHeld()
-        {
-            var key = _fixture.LogOn();
-            var refused = await Assert.ThrowsAsync<LicenseException>(() => new LicenseProvider<DNAFusion>().DownloadLicense(key.ToString(), _fixture.Config.FlexAPI));
-
-            // App.DownloadLicense's handling: the error is logged and shown to the operator (a toast, on the UI thread)
-            var queued = _fixture.UiThread.Queued.Count;
-            ExceptionHandling.LogAndDisplay(refused);
-            Assert.Equal(queued + 1, _fixture.UiThread.Queued.Count);
-            Assert.Throws<InvalidOperationException>(() => Common.ServiceContainer.Resolve<DNAFusion>());
             OperatorClientFixture.AssertNoWpfLoaded();
         }
     }

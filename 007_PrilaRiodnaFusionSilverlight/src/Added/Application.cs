@@ -1,7 +1,7 @@
 // Silverlight's Application, for the operator client's App (007): WPF's Application plus the Silverlight members
 // the App class uses that cannot be extension members (the UnhandledException event, raised from the WPF
-// dispatcher's unhandled exceptions; InitializeComponent when App.xaml is not compiled with it). Declared in the
-// client's namespace, so App's "Application" binds to it without an edit.
+// dispatcher's unhandled exceptions; MainWindow, which App reads before its root element is shown). App.xaml's
+// root element names it. Declared in the client's namespace, so App's "Application" binds to it without an edit.
 using System;
 using System.Windows;
 
@@ -11,6 +11,7 @@ namespace PrilaRio.dnaFusion.Silverlight
     {
         public Application()
         {
+            Activated += (s, e) => mainWindow = ((System.Windows.Application)this).MainWindow ?? mainWindow;
             DispatcherUnhandledException += (s, e) =>
             {
                 var handler = UnhandledException;
@@ -24,8 +25,18 @@ namespace PrilaRio.dnaFusion.Silverlight
 
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
 
-        public void InitializeComponent()
+        /// <summary>The application's window (Silverlight's out-of-browser window always exists): created on first use,
+        /// RootVisual shows its root element in it; still readable at Exit, after WPF has let go of it.</summary>
+        public new Window MainWindow
         {
+            get
+            {
+                if (base.MainWindow != null)
+                    mainWindow = base.MainWindow;
+                return mainWindow ?? (mainWindow = base.MainWindow = new Window());
+            }
         }
+
+        private Window mainWindow;
     }
 }

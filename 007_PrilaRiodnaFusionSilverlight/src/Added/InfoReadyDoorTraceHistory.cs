@@ -1,6 +1,6 @@
 // Missing window of the operator client (declared nowhere in the sources; opened by the door and
 // elevator view models, EventsViewModel and the InfoReady models): the InfoReady report "Door Trace History",
-// written after InfoReadyHardwareTraceHistory. Its grid is built here; issue 5 may give it XAML.
+// written after InfoReadyHardwareTraceHistory. Its XAML: Views/InfoReadyDoorTraceHistory.xaml.
 using System;
 using System.Threading.Tasks;
 using System.Windows.Controls;
@@ -11,7 +11,7 @@ using Telerik.Windows.Data;
 
 namespace PrilaRio.dnaFusion.Silverlight
 {
-    public class InfoReadyDoorTraceHistory : RadWindow
+    public partial class InfoReadyDoorTraceHistory : RadWindow
     {
         readonly int _site;
         readonly int _controller;
@@ -19,12 +19,11 @@ namespace PrilaRio.dnaFusion.Silverlight
         readonly InfoReadyTraceHistoryBaseModel _model;
         readonly APIKey _apiKey;
         readonly string _url;
-        readonly RadGridView InfoGridView = new RadGridView();
 
         public InfoReadyDoorTraceHistory(string address, string description, int site, int controller, int door)
         {
+            this.InitializeComponent();
             this.Header = "Door Trace History";
-            this.Content = InfoGridView;
             _site = site;
             _controller = controller;
             _door = door;

@@ -18,6 +18,8 @@ namespace PrilaRio.dnaFusion.Silverlight
 {
     public partial class MainPage : UserControl
     {
+        private TinyMessenger.TinyMessageSubscriptionToken loginStateToken;
+
         public MainPage()
         {
             IsolatedStorageSettings iss = IsolatedStorageSettings.ApplicationSettings;
@@ -38,6 +40,8 @@ namespace PrilaRio.dnaFusion.Silverlight
                 {
                     DataContext = ServiceContainer.Resolve<LoginViewModel>();
                     Common.ServiceContainer.Register(toast);
+                    loginStateToken = ServiceContainer.Resolve<TinyMessenger.TinyMessengerHub>().Subscribe<Messages.LoginStateChanged>(m => Dispatcher.BeginInvoke(() => { if (m.NewValue) ShowMainPage(); else ShowSigninPage(); }));
+                    ShowSigninPage();
                     TestStorageSpace();
                 };
                 this.Unloaded += (s, e) =>
@@ -45,6 +49,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                     if (DataContext != null)
                         if (DataContext is IDisposable) ((IDisposable)DataContext).Dispose();
                     DataContext = null;
+                    loginStateToken.Dispose();
                     Common.ServiceContainer.Unregister<Toast.Toast>();
                 };
             }

@@ -241,4 +241,76 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras
             }
         }
     }
+
+    /// <summary>
+    /// A camera whose frames are pulled one JPEG at a time (GetFrame): a multipart stream until the relay ends, or a
+    /// single JPEG; a camera that gives no frame gets the camera-disabled picture.
+    /// </summary>
+    public abstract class FrameCamera : BaseCamera
+    {
+        protected FrameCamera(BaseDVR parent, int index, SafeWaitHandle terminateHandle)
+            : base(parent, index, terminateHandle)
+        {
+        }
+
+        /// <summary>
+        /// One JPEG of the camera, or null.
+        /// </summary>
+        protected abstract byte[] GetFrame();
+
+        public override void Process(HttpListenerContext aContext)
+        {
+            SiAuto.Main.EnterMethod(Level.Debug, this, "Process");
+            try
+            {
+                WriteMultipartHeader(aContext.Response);
+
+                do
+                {
+                    var data = GetFrame();
+                    if (data == null)
+                        continue;
+
+                    try
+                    {
+                        WriteFrame(data, aContext.Response);
+                    }
+                    catch (Exception)
+                    {
+                        // The client can no longer be served
+                        return;
+                    }
+                }
+                while (!Terminate.WaitOne(Timeout));
+            }
+            finally
+            {
+                CloseResponse(aContext);
+                SiAuto.Main.LeaveMethod(Level.Debug, this, "Process");
+            }
+        }
+
+        public override void ProcessSingleFrame(HttpListenerContext aContext)
+        {
+            SiAuto.Main.EnterMethod(Level.Debug, this, "ProcessSingleFrame");
+            try
+            {
+                var data = GetFrame();
+                if (data == null)
+                {
+                    BaseDVR.SendCameraDisabledImage(aContext);
+                    return;
+                }
+
+                aContext.Response.ContentType = "image/jpeg";
+                aContext.Response.ContentLength64 = data.Length;
+                Write(data, aContext.Response);
+                CloseResponse(aContext);
+            }
+            finally
+            {
+                SiAuto.Main.LeaveMethod(Level.Debug, this, "ProcessSingleFrame");
+            }
+        }
+    }
 }

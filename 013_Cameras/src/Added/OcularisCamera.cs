@@ -11,7 +11,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Ocularis
     /// A camera of an Ocularis server: JPEG frames from the camera's live URL, PTZ through the camera's relative
     /// pan/tilt/zoom.
     /// </summary>
-    class OcularisCamera : BaseCamera
+    class OcularisCamera : FrameCamera
     {
         public OcularisCamera(Ocularis parent, ServerInfo info, int index, ICamera camera, SafeWaitHandle terminateHandle)
             : base(parent, index, terminateHandle)
@@ -23,61 +23,6 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Ocularis
         public ServerInfo Info { get; private set; }
 
         public ICamera Camera { get; private set; }
-
-        public override void Process(HttpListenerContext aContext)
-        {
-            SiAuto.Main.EnterMethod(Level.Debug, this, "Process");
-            try
-            {
-                WriteMultipartHeader(aContext.Response);
-
-                do
-                {
-                    var data = GetFrame();
-                    if (data == null)
-                        continue;
-
-                    try
-                    {
-                        WriteFrame(data, aContext.Response);
-                    }
-                    catch (Exception)
-                    {
-                        // The client can no longer be served
-                        return;
-                    }
-                }
-                while (!Terminate.WaitOne(Timeout));
-            }
-            finally
-            {
-                CloseResponse(aContext);
-                SiAuto.Main.LeaveMethod(Level.Debug, this, "Process");
-            }
-        }
-
-        public override void ProcessSingleFrame(HttpListenerContext aContext)
-        {
-            SiAuto.Main.EnterMethod(Level.Debug, this, "ProcessSingleFrame");
-            try
-            {
-                var data = GetFrame();
-                if (data == null)
-                {
-                    BaseDVR.SendCameraDisabledImage(aContext);
-                    return;
-                }
-
-                aContext.Response.ContentType = "image/jpeg";
-                aContext.Response.ContentLength64 = data.Length;
-                Write(data, aContext.Response);
-                CloseResponse(aContext);
-            }
-            finally
-            {
-                SiAuto.Main.LeaveMethod(Level.Debug, this, "ProcessSingleFrame");
-            }
-        }
 
         public override void MoveCamera(PTZMovement movement)
         {
@@ -99,7 +44,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Ocularis
         /// <summary>
         /// One JPEG from the camera's live URL, or null.
         /// </summary>
-        private byte[] GetFrame()
+        protected override byte[] GetFrame()
         {
             Uri url;
             if (!Camera.HasLive() || !Uri.TryCreate(Camera.GetLiveUrl(), UriKind.Absolute, out url))

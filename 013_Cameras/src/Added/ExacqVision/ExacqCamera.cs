@@ -12,7 +12,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Camera
     /// A camera of an exacqVision server: JPEG frames from /image.web, PTZ through /ptz.web, in the session the
     /// ExacqVision driver logged in with.
     /// </summary>
-    class ExacqCamera : BaseCamera
+    class ExacqCamera : FrameCamera
     {
         public ExacqCamera(ExacqVision parent, int index, ExacqVision_DVR.Camera camera, SafeWaitHandle terminateHandle)
             : base(parent, index, terminateHandle)
@@ -35,61 +35,6 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Camera
             int value;
             if (int.TryParse(aContext.Request.QueryString["Quality"], out value))
                 Quality = value;
-        }
-
-        public override void Process(HttpListenerContext aContext)
-        {
-            SiAuto.Main.EnterMethod(Level.Debug, this, "Process");
-            try
-            {
-                WriteMultipartHeader(aContext.Response);
-
-                do
-                {
-                    var data = GetFrame();
-                    if (data == null)
-                        continue;
-
-                    try
-                    {
-                        WriteFrame(data, aContext.Response);
-                    }
-                    catch (Exception)
-                    {
-                        // The client can no longer be served
-                        return;
-                    }
-                }
-                while (!Terminate.WaitOne(Timeout));
-            }
-            finally
-            {
-                CloseResponse(aContext);
-                SiAuto.Main.LeaveMethod(Level.Debug, this, "Process");
-            }
-        }
-
-        public override void ProcessSingleFrame(HttpListenerContext aContext)
-        {
-            SiAuto.Main.EnterMethod(Level.Debug, this, "ProcessSingleFrame");
-            try
-            {
-                var data = GetFrame();
-                if (data == null)
-                {
-                    BaseDVR.SendCameraDisabledImage(aContext);
-                    return;
-                }
-
-                aContext.Response.ContentType = "image/jpeg";
-                aContext.Response.ContentLength64 = data.Length;
-                Write(data, aContext.Response);
-                CloseResponse(aContext);
-            }
-            finally
-            {
-                SiAuto.Main.LeaveMethod(Level.Debug, this, "ProcessSingleFrame");
-            }
         }
 
         public override void MoveCamera(PTZMovement movement)
@@ -115,7 +60,7 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Camera
         /// <summary>
         /// One JPEG of the camera, or null when the server has none.
         /// </summary>
-        private byte[] GetFrame()
+        protected override byte[] GetFrame()
         {
             var query = Query();
             query.Add("w", Width.ToString());

@@ -1,5 +1,5 @@
 // Plain stand-in for the Flex API server's data: operators, API keys of logged-on operators, persons,
-// credentials, one site of hardware with its live status, the site's reference lists, and the event log, all in memory.
+// credentials, one site of hardware with its live status and its alarms, the site's reference lists, and the event log, all in memory.
 using System;
 using System.Collections.Generic;
 
@@ -21,6 +21,7 @@ namespace FlexServer
         public readonly List<Dictionary<string, object>> Doors = new List<Dictionary<string, object>>();
         public readonly Dictionary<long, Dictionary<string, object>> Status = new Dictionary<long, Dictionary<string, object>>();
         public readonly List<Dictionary<string, object>> Events = new List<Dictionary<string, object>>();
+        public readonly List<Dictionary<string, object>> Alarms = new List<Dictionary<string, object>>();
 
         // The site's reference lists, by the method that returns them (the client caches them after log-on).
         public readonly Dictionary<string, object[]> Lists = new Dictionary<string, object[]>
@@ -119,6 +120,24 @@ namespace FlexServer
         public static long Address(int hardwareType, int site, int controller, int subController, int point)
         {
             return ((long)(hardwareType & 0x3F) << 25) | ((long)(site & 0x1F) << 20) | ((long)(controller & 0xFF) << 12) | ((long)(subController & 0x3F) << 6) | (long)(point & 0x3F);
+        }
+
+        // An outstanding alarm of the named door (a forced door), as the client's DNAFusionAlarm; enums by name.
+        public void AddAlarm(string doorName)
+        {
+            lock (Lock)
+            {
+                var door = Doors.Find(d => (string)d["Name"] == doorName);
+                if (door == null)
+                    throw new ArgumentException("Door " + doorName + " not found.");
+                Alarms.Add(new Dictionary<string, object>
+                {
+                    { "AlarmID", NextKey() }, { "Site", door["Site"] }, { "Controller", door["Controller"] }, { "PointNumber", door["DoorID"] },
+                    { "PackedAddress", (long)(int)door["PackedAddress"] }, { "HardwareType", "Door" }, { "HardwareDescription", door["Description"] },
+                    { "HardwareState", "Forced" }, { "Status", "Alarm" }, { "Notification", "Alarms" }, { "Priority", 1 }, { "Count", 1 },
+                    { "EventIndex", 1 }, { "Transaction", DateTime.Now }
+                });
+            }
         }
 
         public int NextKey()

@@ -63,6 +63,8 @@ namespace FlexServer
                         store.Credentials.Remove(id);
                 return true;
             });
+            // the store holds no personnel groups: a person is member of none
+            server.Register("FlexV1.PersonnelIsMemberOf", p => { Get(store, p, store.Persons, (int)p[1], "Personnel record"); return new int[0]; });
             server.Register("FlexV1.InstantSearch", p => Search(store, p, (string)p[1], 0, int.MaxValue));
             server.Register("FlexV1.PagedInstantSearch", p => Search(store, p, (string)p[1], (int)p[4], (int)p[5]));
             server.Register("FlexV1.InstantSearchAutoComplete", p => Search(store, p, (string)p[1], 0, 20).Select(x => x.Get("LastName") + ", " + x.Get("FirstName")).ToArray());
@@ -107,9 +109,48 @@ namespace FlexServer
             server.Register("FlexV1_DNAFusion.ControlDoorMode", p => DoorCommand(store, p, (string)p[4], null, "Door mode " + p[4]));
             server.Register("FlexV1_DNAFusion.ControlDoorModeTemporaryOverrideIndefinite", p => DoorCommand(store, p, (string)p[4], true, "Temporary override " + p[4]));
             server.Register("FlexV1_DNAFusion.ControlDoorModeTemporaryOverrideByMinutes", p => DoorCommand(store, p, (string)p[4], true, "Temporary override " + p[4] + " for " + p[5] + " minutes"));
+            server.Register("FlexV1_DNAFusion.ControlDoorModeTemporaryOverrideByTimeOfDay", p => DoorCommand(store, p, (string)p[4], true, "Temporary override " + p[4] + " until " + ((DateTime)p[5]).ToString("HH:mm")));
             server.Register("FlexV1_DNAFusion.ControlDoorModeCancelTemporaryOverride", p => DoorCommand(store, p, "CardOnly", false, "Temporary override cancelled"));
             server.Register("FlexV1_DNAFusion.ResumeDoorMode", p => DoorCommand(store, p, "CardOnly", false, "Door mode resumed"));
             server.Register("FlexV1_DNAFusion.MomentaryUnlockDoor", p => DoorCommand(store, p, null, null, "Momentary unlock"));
+
+            // Direct commands: the site's list; the command is only logged.
+            server.Register("FlexV1_DNAFusion.ExecuteDirectCommand", p =>
+            {
+                var commands = store.Lists["FlexV1_Hardware.FindDirectCommands"].Cast<Dictionary<string, object>>();
+                var command = Single(Where(store, p, commands, c => Equals(c["ID"], p[1])), "Direct command " + p[1]);
+                store.AddEvent(store.CheckApiKey(p[0]), null, "Direct command executed: " + command["Description"]);
+                return null;
+            });
+
+            // Alarms: Acknowledge marks the alarm acknowledged; Clear and Dismiss remove it; ClearAll removes them all.
+            server.Register("FlexV1_DNAFusion.PendingAlarm", p =>
+            {
+                var name = store.CheckApiKey(p[0]);
+                var flag = (string)p[2];
+                Dictionary<string, object> door = null;
+                lock (store.Lock)
+                {
+                    if (flag == "ClearAll")
+                        store.Alarms.Clear();
+                    else
+                    {
+                        var id = ((Dictionary<string, object>)p[1]).Get("AlarmID");
+                        var alarm = store.Alarms.FirstOrDefault(a => Equals(a["AlarmID"], id));
+                        if (alarm == null)
+                            throw new FlexFaultException(FlexStore.FaultNotFound, "Alarm " + id + " not found.");
+                        if (flag == "Acknowledge")
+                            alarm["Status"] = "Acknowledge";
+                        else if (flag == "Clear" || flag == "Dismiss")
+                            store.Alarms.Remove(alarm);
+                        else
+                            throw new FlexFaultException(-32602, "Unknown alarm action " + flag + ".");
+                        door = store.Doors.FirstOrDefault(h => Equals(h["Site"], alarm["Site"]) && Equals(h["Controller"], alarm["Controller"]) && Equals(h["DoorID"], alarm["PointNumber"]));
+                    }
+                }
+                store.AddEvent(name, door, "Alarm " + flag + ": " + p[3]);
+                return null;
+            });
 
             // Live status
             server.Register("FlexV1_HardwareStatus.ConnectedToSites", p =>
@@ -118,7 +159,7 @@ namespace FlexServer
                 lock (store.Lock)
                     return ((object[])p[1]).Select(s => store.SiteDrivers.Any(h => Equals(h["Site"], s))).ToArray();
             });
-            server.Register("FlexV1_HardwareStatus.CurrentAlarms", p => Where(store, p, new Dictionary<string, object>[0], h => true));
+            server.Register("FlexV1_HardwareStatus.CurrentAlarms", p => Where(store, p, store.Alarms, a => true));
             server.Register("FlexV1_HardwareStatus.RetrieveStatus", p => Statuses(store, p, DateTime.MinValue));
             server.Register("FlexV1_HardwareStatus.RetrieveUpdatedStatus", p => Statuses(store, p, (DateTime)p[2]));
 

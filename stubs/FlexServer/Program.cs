@@ -1,5 +1,5 @@
 // Plain stand-in for the Flex API server program: FlexServer.exe [port] [operator=password ...]
-// Without arguments the port and the operator come from App.config.
+// Without arguments the port and the operator come from App.config; the doors in alarm (Alarms) always do.
 using System;
 using System.Configuration;
 using System.Threading;
@@ -22,6 +22,8 @@ namespace FlexServer
             }
             if (store.Operators.Count == 0)
                 store.Operators[ConfigurationManager.AppSettings["Operator"] ?? "admin"] = ConfigurationManager.AppSettings["Password"] ?? "admin";
+            foreach (var door in (ConfigurationManager.AppSettings["Alarms"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                store.AddAlarm(door.Trim());
 
             using (var server = new FlexApiServer(store))
             {

@@ -8,7 +8,7 @@ namespace FlexAPI.Tests
 {
     /// <summary>
     /// The Flex API stand-in on a free port of 127.0.0.1, with the client's services registered as the
-    /// operator client registers them, and an operator logged on.
+    /// operator client registers them, an operator logged on, and the Back Door in alarm.
     /// </summary>
     public sealed class FlexServerFixture : IDisposable
     {
@@ -19,6 +19,7 @@ namespace FlexAPI.Tests
         {
             var store = new FlexStore();
             store.Operators[Operator] = Password;
+            store.AddAlarm("Back Door");
             Server = new FlexApiServer(store);
             Server.Start(0);
 

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using CookComputing.XmlRpc;
+using FlexServer;
 using PrilaRio.dnaFusion.Flex.V1;
 using Xunit;
 
@@ -63,6 +65,28 @@ namespace FlexAPI.Tests
             Assert.Equal(back.PackedAddress, changed.Address);
             Assert.Equal(DNADoorMode.Unlocked, changed.DoorMode);
             Assert.Equal(new[] { true, false }, await service.ConnectedToSites(_fixture.Key, new[] { back.Site, 7 }));
+        }
+
+        [Fact]
+        public async Task DirectCommand_AndAnAlarmAcknowledged_ChangeTheServersState()
+        {
+            var fusion = new FlexV1_DNAFusion { Url = _fixture.Url };
+            var events = new FlexV1_Events { Url = _fixture.Url };
+            var command = (await new FlexV1_Hardware { Url = _fixture.Url }.FindDirectCommands(_fixture.Key))[0];
+
+            fusion.ExecuteDirectCommand(_fixture.Key.ToString(), command.ID);
+            Assert.Equal("Direct command executed: " + command.Description, (await events.Get(_fixture.Key, -1, -1, 1, new DNAEventFilter[0]))[0].TransactionData);
+            var fault = Assert.Throws<XmlRpcFaultException>(() => fusion.ExecuteDirectCommand(_fixture.Key.ToString(), 99));
+            Assert.Equal(FlexStore.FaultNotFound, fault.FaultCode);
+
+            var status = new FlexV1_HardwareStatus { Url = _fixture.Url };
+            var alarm = Assert.Single(await status.CurrentAlarms(_fixture.Key));
+            Assert.Equal(DNAAlarmStatus.classOutstanding, alarm.Status);
+            fusion.PendingAlarm(_fixture.Key.ToString(), alarm, PendingAlarm.Acknowledge, "Guard dispatched");
+            Assert.Equal(DNAAlarmStatus.classAcknowledged, Assert.Single(await status.CurrentAlarms(_fixture.Key)).Status);
+            var logged = (await events.Get(_fixture.Key, -1, -1, 1, new DNAEventFilter[0]))[0];
+            Assert.Equal("Alarm Acknowledge: Guard dispatched", logged.TransactionData);
+            Assert.Equal(FindDoor("Back Door").PackedAddress, logged.PackedAddress);
         }
 
         [Fact]

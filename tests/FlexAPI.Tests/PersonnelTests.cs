@@ -34,6 +34,7 @@ namespace FlexAPI.Tests
             Assert.True(await flex.ModifyPersonnelRecord(_fixture.Key, person));
             Assert.Equal("Countess", Assert.Single(flex.InstantSearch(_fixture.Key.ToString(), "lovelace", false, false)).Title);
 
+            Assert.Empty(await flex.PersonnelIsMemberOf(_fixture.Key, id));
             Assert.True(await flex.DeletePersonnelRecord(_fixture.Key, id));
             var fault = await Assert.ThrowsAsync<XmlRpcFaultException>(() => flex.PersonnelByID(_fixture.Key, id, true, false));
             Assert.Equal(FlexStore.FaultNotFound, fault.FaultCode);

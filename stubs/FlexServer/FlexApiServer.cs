@@ -1,40 +1,48 @@
-// Plain stand-in for the Flex API server host: an HTTP listener on 127.0.0.1 that dispatches XML-RPC calls
-// (POST, any path, e.g. /xmlrpc) to the handlers registered by method name. Usable in-process (tests) and from Main.
+// Plain stand-in for the Flex API server host: one address on 127.0.0.1 (the http.sys channel of the Flex server's
+// module host) for the Flex API and the modules. An XML-RPC call POSTed to /xmlrpc goes to the handler registered by
+// its method name, else, where it names a module's RemObjects service, through the XmlRpcMessage to that service;
+// the modules' custom dispatchers answer their paths and their services answer binary messages at /bin.
+// Usable in-process (tests) and from Main.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
+using System.Linq;
+using PrilaRio.dnaFusion.Flex.Host;
+using PrilaRio.dnaFusion.Flex.ServerChannels;
+using PrilaRio.dnaFusion.Flex.XmlRpc;
 
 namespace FlexServer
 {
     public class FlexApiServer : IDisposable
     {
         readonly Dictionary<string, Func<object[], object>> _methods = new Dictionary<string, Func<object[], object>>();
-        HttpListener _listener;
 
         public FlexApiServer(FlexStore store)
         {
             Store = store;
+            Modules = new ModuleHost();
+            Modules.Messages["xmlrpc"] = new XmlRpcMessage();
+            Modules.Channel.MessageHandler = Handle;
             FlexV1Methods.Register(this, store);
         }
 
+        // The server's modules: load them before Start.
+        public ModuleHost Modules { get; private set; }
+
         public FlexStore Store { get; private set; }
 
-        public int Port { get; private set; }
+        public int Port { get { return Modules.Channel.Port; } }
 
         // The address clients use as their Url (Config.ServiceUrl).
-        public string Url { get { return "http://127.0.0.1:" + Port + "/xmlrpc"; } }
+        public string Url { get { return Modules.Channel.BaseUrl + "xmlrpc"; } }
 
-        // The methods answered: the operator may call each of them (FlexPermissions.CanInvoke).
+        // The methods answered, the modules' included: the operator may call each of them (FlexPermissions.CanInvoke).
         public string[] MethodNames
         {
             get
             {
                 lock (_methods)
-                    return new List<string>(_methods.Keys).ToArray();
+                    return _methods.Keys.Concat(Modules.RemoteMethods).ToArray();
             }
         }
 
@@ -44,30 +52,15 @@ namespace FlexServer
                 _methods[methodName] = handler;
         }
 
-        // Port 0 takes a free port.
+        // Starts the modules and opens the address; port 0 takes a free port.
         public void Start(int port)
         {
-            if (port == 0)
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-            Port = port;
-            _listener = new HttpListener();
-            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            _listener.Start();
-            var thread = new Thread(Listen) { IsBackground = true, Name = "FlexServer" };
-            thread.Start(_listener);
+            Modules.Start(port);
         }
 
         public void Stop()
         {
-            var listener = _listener;
-            _listener = null;
-            if (listener != null)
-                listener.Close();
+            Modules.Stop();
         }
 
         public void Dispose()
@@ -75,54 +68,36 @@ namespace FlexServer
             Stop();
         }
 
-        void Listen(object state)
+        bool Handle(HttpSysServerChannelInfo info)
         {
-            var listener = (HttpListener)state;
-            while (listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                ThreadPool.QueueUserWorkItem(_ => Handle(context));
-            }
-        }
-
-        void Handle(HttpListenerContext context)
-        {
+            var context = info.Context;
+            if (context.Request.HttpMethod != "POST" || context.Request.Url.AbsolutePath != "/xmlrpc")
+                return Modules.ProcessMessage(info, context.Request.InputStream);
+            var request = new MemoryStream();
+            context.Request.InputStream.CopyTo(request);
+            request.Position = 0;
             byte[] body;
             try
             {
-                if (context.Request.HttpMethod != "POST")
-                {
-                    context.Response.StatusCode = 405;
-                    context.Response.Close();
-                    return;
-                }
-                body = Dispatch(context.Request.InputStream);
+                body = Dispatch(request);
             }
             catch (Exception ex)
             {
                 body = XmlRpcCodec.WriteFault(-32700, ex.Message);
             }
-            try
+            if (body == null)
             {
-                context.Response.ContentType = "text/xml";
-                context.Response.ContentLength64 = body.Length;
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
+                // a call of a module's service
+                request.Position = 0;
+                return Modules.ProcessMessage(info, request);
             }
-            catch (Exception)
-            {
-                // the client went away (an aborted call)
-            }
+            context.Response.ContentType = "text/xml";
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+            return true;
         }
 
+        // The answer to the call; null where a module's service answers it.
         byte[] Dispatch(Stream input)
         {
             object[] parameters;
@@ -138,6 +113,8 @@ namespace FlexServer
             Func<object[], object> handler;
             lock (_methods)
                 _methods.TryGetValue(methodName, out handler);
+            if (handler == null && Modules.RemoteServices.Contains(methodName.Split('.')[0]))
+                return null;
             if (handler == null)
                 return XmlRpcCodec.WriteFault(-32601, "Method " + methodName + " is not supported.");
             try

@@ -2,6 +2,7 @@
 // Without arguments the port and the operator come from App.config; the doors in alarm (Alarms) always do.
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Threading;
 
 namespace FlexServer
@@ -27,15 +28,13 @@ namespace FlexServer
 
             using (var server = new FlexApiServer(store))
             {
+                // the Flex server's modules (015, 013, 011...) from the Modules folder, served at the API's address
+                server.Modules.LoadFromConfiguration();
                 server.Start(port);
-                Console.WriteLine("Flex API stand-in listening on {0}", server.Url);
-                // the Flex server's modules (015, 013, 011...) from the Modules folder, served beside the API
-                using (PrilaRio.dnaFusion.Flex.Host.ModuleHost.StartFromConfiguration())
-                {
-                    var stop = new ManualResetEvent(false);
-                    Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-                    stop.WaitOne();
-                }
+                Console.WriteLine("Flex API stand-in listening on {0}, modules: {1}", server.Url, string.Join(", ", server.Modules.Services.Select(s => s.Name)));
+                var stop = new ManualResetEvent(false);
+                Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+                stop.WaitOne();
             }
             return 0;
         }

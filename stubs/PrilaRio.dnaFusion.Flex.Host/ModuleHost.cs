@@ -1,7 +1,7 @@
 // Plain stand-in for the dnaFusion Flex server's module host: loads the module assemblies of a folder, starts the
 // AService each module marks with [Service(...)], and serves on 127.0.0.1 (HttpSysServerChannel) the custom
-// dispatchers the modules register and their RemObjects services (POSTed messages, through the RemObjects
-// replacement's MessageDispatcher and the modules' generated invokers).
+// dispatchers the modules register and their RemObjects services (messages POSTed to a message path: /bin, and those
+// the program adds, through the RemObjects replacement's MessageDispatcher and the modules' generated invokers).
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -24,29 +24,29 @@ namespace PrilaRio.dnaFusion.Flex.Host
 
         public ModuleHost()
         {
-            Channel = new HttpSysServerChannel { MessageHandler = ProcessMessage };
+            Messages = new Dictionary<string, IMessage>(StringComparer.OrdinalIgnoreCase) { { "bin", new BinMessage() } };
+            Channel = new HttpSysServerChannel { MessageHandler = info => ProcessMessage(info, info.Context.Request.InputStream) };
         }
 
         public HttpSysServerChannel Channel { get; private set; }
 
+        /// <summary>The message kind of each path the RemObjects services answer at (bin: BinMessage).</summary>
+        public Dictionary<string, IMessage> Messages { get; private set; }
+
         /// <summary>Loads the modules of the folder named by the program's setting "Modules" (else Modules beside
-        /// the program) and serves them on the port of the setting "ModulePort" (else 8096). The API keys of the
-        /// setting "ApiClients" (comma separated) are the server's registered API clients.</summary>
-        public static ModuleHost StartFromConfiguration()
+        /// the program). The API keys of the setting "ApiClients" (comma separated) are the server's registered API
+        /// clients.</summary>
+        public void LoadFromConfiguration()
         {
             foreach (var apiKey in (ConfigurationManager.AppSettings["ApiClients"] ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 Singleton<ServiceManager>.Instance.Add(new ApiClient(apiKey.Trim()));
             }
             var folder = ConfigurationManager.AppSettings["Modules"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Modules");
-            var host = new ModuleHost();
             if (Directory.Exists(folder))
             {
-                host.LoadModules(folder);
+                LoadModules(folder);
             }
-            host.Start(int.Parse(ConfigurationManager.AppSettings["ModulePort"] ?? "8096"));
-            Console.WriteLine("Flex server modules ({0}) listening on {1}", string.Join(", ", host.services.Select(s => s.Name)), host.Channel.BaseUrl);
-            return host;
         }
 
         /// <summary>The modules' services (AService), started or not.</summary>
@@ -59,6 +59,16 @@ namespace PrilaRio.dnaFusion.Flex.Host
         public string[] RemoteServices
         {
             get { return remoteServices.ToArray(); }
+        }
+
+        /// <summary>The methods of those services (Service.Method), as their invokers offer them.</summary>
+        public string[] RemoteMethods
+        {
+            get
+            {
+                return remoteServices.SelectMany(name => MessageDispatcher.FindService(name).InvokerClass.GetMethods(BindingFlags.Public | BindingFlags.Static)
+                    .Where(m => m.Name.StartsWith("Invoke_")).Select(m => name + "." + m.Name.Substring("Invoke_".Length))).ToArray();
+            }
         }
 
         /// <summary>Loads every assembly of the folder and keeps those holding a module.</summary>
@@ -95,17 +105,26 @@ namespace PrilaRio.dnaFusion.Flex.Host
             var found = false;
             foreach (var type in types)
             {
-                if (!type.IsAbstract && typeof(AService).IsAssignableFrom(type) && Attribute.IsDefined(type, typeof(Common.ServiceAttribute)))
+                try
                 {
-                    services.Add((AService)Activator.CreateInstance(type));
-                    found = true;
+                    if (!type.IsAbstract && typeof(AService).IsAssignableFrom(type) && Attribute.IsDefined(type, typeof(Common.ServiceAttribute)))
+                    {
+                        services.Add((AService)Activator.CreateInstance(type));
+                        found = true;
+                    }
+                    var remote = (RemObjects.SDK.Server.ServiceAttribute)Attribute.GetCustomAttribute(type, typeof(RemObjects.SDK.Server.ServiceAttribute), false);
+                    if (remote != null && !type.IsAbstract)
+                    {
+                        MessageDispatcher.RegisterService(type);
+                        remoteServices.Add(remote.Name ?? type.Name);
+                        found = true;
+                    }
                 }
-                var remote = (RemObjects.SDK.Server.ServiceAttribute)Attribute.GetCustomAttribute(type, typeof(RemObjects.SDK.Server.ServiceAttribute), false);
-                if (remote != null && !type.IsAbstract)
+                catch (TypeLoadException ex)
                 {
-                    MessageDispatcher.RegisterService(type);
-                    remoteServices.Add(remote.Name ?? type.Name);
-                    found = true;
+                    // a module's folder holds its whole build output: a library whose types need what this host
+                    // lacks (e.g. WPF) holds no module
+                    SiAuto.Main.LogException("Not a module type: " + type.FullName, ex);
                 }
             }
             if (found && !TypeManager.TypeAssemblies.Contains(assembly))
@@ -141,21 +160,23 @@ namespace PrilaRio.dnaFusion.Flex.Host
             Stop();
         }
 
-        private static bool ProcessMessage(HttpSysServerChannelInfo info)
+        /// <summary>Answers a message POSTed to a message path through the modules' services; false for another request.</summary>
+        public bool ProcessMessage(HttpSysServerChannelInfo info, Stream body)
         {
             var context = info.Context;
-            if (context.Request.HttpMethod != "POST")
+            IMessage message;
+            if (context.Request.HttpMethod != "POST" || !Messages.TryGetValue(context.Request.Url.AbsolutePath.Trim('/'), out message))
             {
                 return false;
             }
             using (var request = new MemoryStream())
             using (var response = new MemoryStream())
             {
-                context.Request.InputStream.CopyTo(request);
+                body.CopyTo(request);
                 request.Position = 0;
-                MessageDispatcher.ProcessMessage(new BinMessage(), request, response, new ServerChannelInfo(info.ClientAddress));
+                MessageDispatcher.ProcessMessage(message, request, response, new ServerChannelInfo(info.ClientAddress));
                 context.Response.StatusCode = (int)HttpStatusCode.OK;
-                context.Response.ContentType = "application/octet-stream";
+                context.Response.ContentType = message is BinMessage ? "application/octet-stream" : "text/xml";
                 context.Response.ContentLength64 = response.Length;
                 response.Position = 0;
                 response.CopyTo(context.Response.OutputStream);

@@ -518,7 +518,8 @@ namespace RemObjects.SDK
             Initialize(MessageType.Event, string.Empty, anInterfaceName, aMessageName);
         }
 
-        public void InitializeExceptionMessage(Exception anException)
+        // A message kind that writes its errors its own way (e.g. an XML-RPC fault) overrides it.
+        public virtual void InitializeExceptionMessage(Exception anException)
         {
             Initialize(MessageType.Exception, LibraryName, InterfaceName, MessageName);
             WriteUtf8String("ExceptionClass", anException.GetType().Name);

@@ -1,8 +1,14 @@
+extern alias module;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using CookComputing.XmlRpc;
 using PrilaRio.dnaFusion.Flex.Common;
+using PrilaRio.dnaFusion.Flex.ServerChannels;
+using PrilaRio.dnaFusion.Flex.V1.Badging;
 using RemObjects.SDK.Rodl;
 using Xunit;
 
@@ -65,10 +71,17 @@ namespace PrilaRio.dnaFusion.Flex.Tests
         public void TheServiceRunsTheFlexServerWithTheModulesOfItsFolder()
         {
             var modules = Path.Combine(Path.GetTempPath(), "flexmodules-" + Guid.NewGuid().ToString("N"));
-            var module = typeof(V1.Badging.FlexService).Assembly.Location;
+            var module = typeof(module::PrilaRio.dnaFusion.Flex.V1.Badging.FlexService).Assembly.Location;
             Directory.CreateDirectory(modules);
             File.Copy(module, Path.Combine(modules, Path.GetFileName(module)));
             WritableConfiguration.FileName = Path.Combine(modules, "Flex.Configuration.xml");
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var configuration = Configuration.GetWritable();
+            configuration.Bindings.Add(new HttpSysBinding("127.0.0.1", port));
+            configuration.Save();
             var manager = ServiceManager.Instance;
             manager.ModuleFolder = modules;
             try
@@ -78,6 +91,10 @@ namespace PrilaRio.dnaFusion.Flex.Tests
                 Assert.True(manager.IsRunning);
                 Assert.Contains(manager.Services.OfType<AService>(), s => s.Name == "Flex V1 Badging" && s.IsStarted);
                 Assert.Contains(manager.Services.OfType<RodlServiceEntity>(), s => s.Name == "FlexV1_Badging");
+
+                // the module's service answers the Flex API's XML-RPC client at the server's address
+                var refused = Assert.Throws<XmlRpcFaultException>(() => new FlexV1_Badging { Url = "http://127.0.0.1:" + port + "/xmlrpc" }.AvailableTemplates("unknown-key"));
+                Assert.Equal("Permission denied: FlexV1_Badging.AvailableTemplates", refused.FaultString);
             }
             finally
             {

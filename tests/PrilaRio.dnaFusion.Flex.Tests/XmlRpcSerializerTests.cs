@@ -11,8 +11,8 @@ namespace PrilaRio.dnaFusion.Flex.Tests
 {
     /// <summary>
     /// XmlRpcSerializer as the Flex server's XML-RPC end uses it: it reads the calls of the Flex API client (FlexAPI) and
-    /// writes the answers the client reads, over HTTP on 127.0.0.1. No file registers it (its message class and dispatcher
-    /// belong to the server core), so the test hands it each request body and sends back what it writes.
+    /// writes the answers the client reads, over HTTP on 127.0.0.1. The test hands it each request body and sends back
+    /// what it writes (its message class, XmlRpcMessage, hands it the calls of the modules' services).
     /// </summary>
     public class XmlRpcSerializerTests
     {

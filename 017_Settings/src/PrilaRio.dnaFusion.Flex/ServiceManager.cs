@@ -6,6 +6,7 @@ using System.Reflection;
 using PrilaRio.dnaFusion.Flex.Common;
 using PrilaRio.dnaFusion.Flex.Host;
 using PrilaRio.dnaFusion.Flex.ServerChannels;
+using PrilaRio.dnaFusion.Flex.XmlRpc;
 using RemObjects.SDK.Rodl;
 
 namespace PrilaRio.dnaFusion.Flex
@@ -52,6 +53,7 @@ namespace PrilaRio.dnaFusion.Flex
                 return;
 
             host = new ModuleHost();
+            host.Messages["xmlrpc"] = new XmlRpcMessage();
             if (Directory.Exists(ModuleFolder))
                 host.LoadModules(ModuleFolder);
 

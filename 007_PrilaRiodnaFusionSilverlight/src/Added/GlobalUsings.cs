@@ -11,3 +11,6 @@ global using FlexAPI;
 // The InfoReady rows' members the Flex client supplies beside its records, for the windows that name the records
 // without importing their namespace.
 global using static PrilaRio.dnaFusion.Flex.V1.FlexRecordExtensions;
+// One Flex V1 record under two names: the ASSA door that InfoReadyAssaDoorTraceHistory reports on is the record
+// FlexV1_Hardware.FindAssaDoors returns for it (the hardware tree's AssaDsrViewModel).
+global using DNAAssaDoor = PrilaRio.dnaFusion.Flex.V1.DNAAssaDsr;

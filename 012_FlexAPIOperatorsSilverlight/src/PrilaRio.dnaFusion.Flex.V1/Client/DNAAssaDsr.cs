@@ -5,7 +5,8 @@ using CookComputing.XmlRpc;
 namespace PrilaRio.dnaFusion.Flex.V1
 {
     /// <summary>
-    /// An ASSA door server of the hardware tree.
+    /// An ASSA door of the hardware tree (FlexV1_Hardware.FindAssaDoors); the InfoReady ASSA door trace history
+    /// reports on one.
     /// </summary>
     [Serializable]
     [Obfuscation(Exclude = true)]

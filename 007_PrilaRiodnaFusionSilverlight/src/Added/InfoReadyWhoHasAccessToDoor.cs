@@ -90,7 +90,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             try
             {
                 var v = new FlexV1_InfoReady() { Url = _url };
-                return await v.WhoHasAccessToDoor(_apiKey, itemCount, startIndex / Math.Max(1, itemCount), _site, _controller, _door);
+                return await v.WhoHasAccessToDoor(_apiKey, startIndex, itemCount, _site, _controller, _door);
             }
             catch (Exception ex)
             {

@@ -1,7 +1,9 @@
 // Plain stand-in for the Flex API server's data: operators, API keys of logged-on operators, persons,
-// credentials, one site of hardware with its live status and its alarms, the site's reference lists, and the event log, all in memory.
+// credentials, one site of hardware with its live status and its alarms, the site's reference lists, the event log,
+// time schedules, access levels (with their doors) and those given to credentials, personnel groups and ASSA doors, all in memory.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace FlexServer
 {
@@ -22,6 +24,17 @@ namespace FlexServer
         public readonly Dictionary<long, Dictionary<string, object>> Status = new Dictionary<long, Dictionary<string, object>>();
         public readonly List<Dictionary<string, object>> Events = new List<Dictionary<string, object>>();
         public readonly List<Dictionary<string, object>> Alarms = new List<Dictionary<string, object>>();
+        public readonly List<Dictionary<string, object>> TimeSchedules = new List<Dictionary<string, object>>();
+        // DNAAccessLevel, with the DoorIDs it opens ("Doors") and its time schedule ("TimeSchedule")
+        public readonly List<Dictionary<string, object>> AccessLevels = new List<Dictionary<string, object>>();
+        // DNACardAccessLevel by UniqueKey: the levels (and precision doors) given to credentials
+        public readonly SortedDictionary<int, Dictionary<string, object>> CardAccessLevels = new SortedDictionary<int, Dictionary<string, object>>();
+        // access level groups (FindAccessLevelGroups' keys) given to credentials, by credential
+        public readonly Dictionary<int, SortedSet<int>> CredentialGroups = new Dictionary<int, SortedSet<int>>();
+        // DNAPersonnelGroup (AccessLevels: the levels a new member may get) by UniqueKey, and their members' UserIDs
+        public readonly SortedDictionary<int, Dictionary<string, object>> PersonnelGroups = new SortedDictionary<int, Dictionary<string, object>>();
+        public readonly Dictionary<int, SortedSet<int>> GroupMembers = new Dictionary<int, SortedSet<int>>();
+        public readonly List<Dictionary<string, object>> AssaDoors = new List<Dictionary<string, object>>();
 
         // The site's reference lists, by the method that returns them (the client caches them after log-on).
         public readonly Dictionary<string, object[]> Lists = new Dictionary<string, object[]>
@@ -48,13 +61,72 @@ namespace FlexServer
         };
         int _nextKey = 1;
 
-        public FlexStore()
+        // The defaults of the settings TimeSchedules, AccessLevels (name=door,door@time schedule;...),
+        // PersonnelGroups (name=access level,...;...) and AssaDoors; names separated by commas.
+        public const string DefaultTimeSchedules = "Always,Business Hours";
+        public const string DefaultAccessLevels = "Everywhere=Front Door,Back Door@Always;Front Door only=Front Door@Business Hours";
+        public const string DefaultPersonnelGroups = "Staff=Everywhere;Visitors=Front Door only";
+        public const string DefaultAssaDoors = "Lab Door";
+
+        public FlexStore() : this(DefaultTimeSchedules, DefaultAccessLevels, DefaultPersonnelGroups, DefaultAssaDoors)
+        {
+        }
+
+        // The site's controller 1 with its two doors, and its time schedules, access levels, personnel groups and ASSA doors as the settings give them.
+        public FlexStore(string timeSchedules, string accessLevels, string personnelGroups, string assaDoors)
         {
             SiteDrivers.Add(new Dictionary<string, object> { { "UniqueKey", 1 }, { "Site", 1 }, { "Name", "Site 1" }, { "Description", "Site 1" } });
             Controllers.Add(new Dictionary<string, object> { { "UniqueKey", 1 }, { "Site", 1 }, { "Controller", 1 }, { "ControllerID", 1 }, { "Name", "Controller 1" }, { "Description", "Controller 1" } });
             Status[Address(1, 1, 1, 0, 0)] = NewStatus(Address(1, 1, 1, 0, 0));
             AddDoor(1, "Front Door");
             AddDoor(2, "Back Door");
+            foreach (var name in Split(timeSchedules, ','))
+                TimeSchedules.Add(new Dictionary<string, object>
+                {
+                    { "Site", 1 }, { "Controller", 1 }, { "TimeSchedule", TimeSchedules.Count + 1 }, { "Description", name }, { "TimeScheduleMode", "On" }, { "Intervals", new object[0] }
+                });
+            foreach (var level in Split(accessLevels, ';'))
+            {
+                var name = level.Split('=')[0].Trim();
+                var doors = level.Substring(name.Length + 1).Split('@');
+                AccessLevels.Add(new Dictionary<string, object>
+                {
+                    { "ID", NextKey() }, { "Site", 1 }, { "Controller", 1 }, { "AccessLevel", AccessLevels.Count + 1 }, { "Description", name },
+                    { "LevelType", "LevelType_Normal" }, { "SecurityLevel", "Normal" },
+                    { "Doors", Split(doors[0], ',').Select(d => Named(Doors, "Name", d)["DoorID"]).ToArray() },
+                    { "TimeSchedule", Named(TimeSchedules, "Description", doors[1])["TimeSchedule"] }
+                });
+            }
+            foreach (var group in Split(personnelGroups, ';'))
+            {
+                var name = group.Split('=')[0].Trim();
+                var key = NextKey();
+                PersonnelGroups[key] = new Dictionary<string, object>
+                {
+                    { "UniqueKey", key }, { "Name", name }, { "Description", name },
+                    { "AccessLevels", Split(group.Substring(name.Length + 1), ',').Select(l => Named(AccessLevels, "Description", l)).ToArray() }
+                };
+                GroupMembers[key] = new SortedSet<int>();
+            }
+            foreach (var name in Split(assaDoors, ','))
+            {
+                var door = new Dictionary<string, object> { { "Id", NextKey() }, { "Description", name } };
+                AssaDoors.Add(door);
+                AddEvent("System", null, "ASSA door online")["AssaDoor"] = door["Id"];
+            }
+        }
+
+        static string[] Split(string list, char separator)
+        {
+            return (list ?? "").Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
+        }
+
+        static Dictionary<string, object> Named(List<Dictionary<string, object>> items, string member, string name)
+        {
+            var found = items.Find(i => (string)i[member] == name.Trim());
+            if (found == null)
+                throw new ArgumentException(name.Trim() + " not found.");
+            return found;
         }
 
         // The client's DNADoor structure requires every member in a response.
@@ -155,12 +227,13 @@ namespace FlexServer
             throw new FlexFaultException(FaultInvalidApiKey, "Invalid API key.");
         }
 
-        public void AddEvent(string operatorName, Dictionary<string, object> hardware, string transaction)
+        // Logs an event of the operator, of the hardware (a door), and of the credential (its card and person) where one is given.
+        public Dictionary<string, object> AddEvent(string operatorName, Dictionary<string, object> hardware, string transaction, Dictionary<string, object> credential = null)
         {
             lock (Lock)
             {
                 var now = DateTime.Now;
-                Events.Add(new Dictionary<string, object>
+                var e = new Dictionary<string, object>
                 {
                     { "UniqueKey", Events.Count + 1 }, { "Display", true }, { "EventIndex", 1 },
                     { "Site", hardware == null ? 0 : hardware["Site"] }, { "Controller", hardware == null ? 0 : hardware["Controller"] },
@@ -169,8 +242,28 @@ namespace FlexServer
                     { "HardwareType", hardware == null ? "None" : "Door" },
                     { "HardwareDescription", hardware == null ? "" : hardware["Description"] },
                     { "Transaction", now }, { "Panel", now }, { "TransactionData", transaction }, { "LastName", operatorName }
-                });
+                };
+                if (credential != null)
+                {
+                    Dictionary<string, object> person;
+                    Persons.TryGetValue(credential.Get("UserID") as int? ?? 0, out person);
+                    e["CredentialID"] = credential["UniqueKey"];
+                    e["UserID"] = credential.Get("UserID") ?? 0;
+                    e["CardNumber"] = credential.Get("CardNumber") ?? "";
+                    e["LegacyCardNumber"] = LegacyCardNumber(credential);
+                    e["FirstName"] = person == null ? "" : person.Get("FirstName") ?? "";
+                    e["LastName"] = person == null ? "" : person.Get("LastName") ?? "";
+                }
+                Events.Add(e);
+                return e;
             }
+        }
+
+        // The number the readers see: the legacy card number, else the card number.
+        public static string LegacyCardNumber(Dictionary<string, object> credential)
+        {
+            var legacy = credential.Get("LegacyCardNumber") as string;
+            return string.IsNullOrEmpty(legacy) ? credential.Get("CardNumber") as string ?? "" : legacy;
         }
     }
 }

@@ -1,5 +1,6 @@
 // Plain stand-in for the Flex API server program: FlexServer.exe [port] [operator=password ...]
-// Without arguments the port and the operator come from App.config; the doors in alarm (Alarms) always do.
+// Without arguments the port and the operator come from App.config; the doors in alarm (Alarms), time schedules,
+// access levels, personnel groups and ASSA doors always do (FlexStore's defaults where a key is missing).
 using System;
 using System.Configuration;
 using System.Linq;
@@ -12,7 +13,10 @@ namespace FlexServer
         public static int Main(string[] args)
         {
             var port = int.Parse(ConfigurationManager.AppSettings["Port"] ?? "8095");
-            var store = new FlexStore();
+            var store = new FlexStore(ConfigurationManager.AppSettings["TimeSchedules"] ?? FlexStore.DefaultTimeSchedules,
+                ConfigurationManager.AppSettings["AccessLevels"] ?? FlexStore.DefaultAccessLevels,
+                ConfigurationManager.AppSettings["PersonnelGroups"] ?? FlexStore.DefaultPersonnelGroups,
+                ConfigurationManager.AppSettings["AssaDoors"] ?? FlexStore.DefaultAssaDoors);
             foreach (var arg in args)
             {
                 var eq = arg.IndexOf('=');

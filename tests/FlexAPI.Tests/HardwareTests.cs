@@ -129,5 +129,29 @@ namespace FlexAPI.Tests
             Assert.Contains(rows, r => r.TransactionDescription == "Door mode resumed" && r.PackedAddress == door.PackedAddress);
             Assert.Empty(await report.DoorTraceHistory(_fixture.Key, 0, 10, door.Site, door.Controller, door.DoorID, stop, stop.AddMinutes(1), false, true, true));
         }
+
+        [Fact]
+        public async Task InfoReady_ACredentialsTraceHistory_AndAnAssaDoorsTraceHistory()
+        {
+            var flex = new FlexV1 { Url = _fixture.Url };
+            var start = DateTime.Now.AddMinutes(-1);
+            var userId = await flex.AddPersonnelRecord(_fixture.Key, new DNAPerson { FirstName = "Barbara", LastName = "Liskov" });
+            var credentialId = await flex.AddCredential(_fixture.Key, new DNACredential { UserID = userId, CardNumber = "4000001" }, false);
+            Assert.True(flex.DeactivateCredentialByLegacyCardNumber(_fixture.Key.ToString(), "4000001", 1));
+            var stop = DateTime.Now.AddMinutes(1);
+            var report = new FlexV1_InfoReady { Url = _fixture.Url };
+
+            var rows = await report.CredentialTraceHistory(_fixture.Key, 0, 10, credentialId, start, stop, false, false);
+            Assert.Equal(new[] { "Credential added", "Credential deactivated" }, rows.Select(r => r.TransactionData));
+            Assert.All(rows, r => Assert.Equal(new object[] { userId, "Liskov", "4000001" }, new object[] { r.UserId, r.LastName, r.LegacyCardNumber }));
+            Assert.Empty(await report.CredentialTraceHistory(_fixture.Key, 0, 10, credentialId, stop, stop.AddMinutes(1), false, false));
+
+            var assa = Assert.Single(new FlexV1_Hardware { Url = _fixture.Url }.FindAssaDoors(_fixture.Key.ToString()));
+            Assert.Equal("Lab Door", assa.Description);
+            Assert.Equal(1, await report.TraceHistoryByAssaDoorCount(_fixture.Key, assa.Id, start.AddHours(-1), stop));
+            Assert.Equal("ASSA door online", Assert.Single(await report.TraceHistoryByAssaDoor(_fixture.Key, 0, 10, assa.Id, start.AddHours(-1), stop)).Description);
+            var fault = await Assert.ThrowsAsync<XmlRpcFaultException>(() => report.TraceHistoryByAssaDoor(_fixture.Key, 0, 10, -1, start, stop));
+            Assert.Equal(FlexStore.FaultNotFound, fault.FaultCode);
+        }
     }
 }

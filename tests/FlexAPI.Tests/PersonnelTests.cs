@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using CookComputing.XmlRpc;
 using FlexServer;
@@ -63,6 +64,54 @@ namespace FlexAPI.Tests
 
             Assert.True(await flex.DeleteCredential(_fixture.Key, id));
             Assert.Empty(await flex.CredentialsByUserID(_fixture.Key, userId));
+        }
+
+        [Fact]
+        public async Task PersonnelGroup_AMemberIsListedCountedAndRemoved_AndAnUnknownGroupIsAFault()
+        {
+            var flex = new FlexV1 { Url = _fixture.Url };
+            var userId = await flex.AddPersonnelRecord(_fixture.Key, new DNAPerson { FirstName = "Grace", LastName = "Hopper" });
+            var credentialId = await flex.AddCredential(_fixture.Key, new DNACredential { UserID = userId, CardNumber = "2000001" }, false);
+            var visitors = (await flex.RetrievePersonnelGroups(_fixture.Key)).Single(g => g.Name == "Visitors");
+
+            Assert.True(await flex.AddPersonnelToPersonnelGroup(_fixture.Key, userId, visitors.UniqueKey, true));
+            Assert.Equal(new[] { visitors.UniqueKey }, await flex.PersonnelIsMemberOf(_fixture.Key, userId));
+            Assert.Equal(visitors.MemberCount + 1, await flex.PersonnelGroupMemberCount(_fixture.Key, visitors.UniqueKey));
+            var member = Assert.Single(flex.RetrievePersonnelByGroup(_fixture.Key.ToString(), visitors.UniqueKey, 0, 100), m => m.UserID == userId);
+            Assert.Equal("Hopper, Grace", member.Name);
+            Assert.Equal(1, member.CardCount);
+            // the group's access level came with the membership
+            Assert.Equal(visitors.AccessLevels.Single().ID, Assert.Single(await flex.AccessLevelsAssignedToCredential(_fixture.Key, credentialId)).AccessLevelID);
+
+            Assert.True(await flex.RemovePersonnelFromPersonnelGroup(_fixture.Key, userId, visitors.UniqueKey));
+            Assert.Empty(await flex.PersonnelIsMemberOf(_fixture.Key, userId));
+            Assert.DoesNotContain(flex.RetrievePersonnelByGroup(_fixture.Key.ToString(), visitors.UniqueKey, 0, 100), m => m.UserID == userId);
+            var fault = await Assert.ThrowsAsync<XmlRpcFaultException>(() => flex.AddPersonnelToPersonnelGroup(_fixture.Key, userId, -5, false));
+            Assert.Equal(FlexStore.FaultNotFound, fault.FaultCode);
+        }
+
+        [Fact]
+        public async Task AccessLevels_AppliedToACredential_ReachTheirDoors_UntilAllAreRemoved()
+        {
+            var flex = new FlexV1 { Url = _fixture.Url };
+            var userId = await flex.AddPersonnelRecord(_fixture.Key, new DNAPerson { FirstName = "Edsger", LastName = "Dijkstra" });
+            var credentialId = await flex.AddCredential(_fixture.Key, new DNACredential { UserID = userId, CardNumber = "3000001" }, false);
+            var level = new FlexV1_Hardware { Url = _fixture.Url }.FindAccessLevels(_fixture.Key.ToString(), 1, 1).Single(l => l.Description == "Front Door only");
+            var report = new FlexV1_InfoReady { Url = _fixture.Url };
+
+            Assert.True(await flex.ApplyAccessLevelsToCredential(_fixture.Key, credentialId, new[] { level }));
+            Assert.Equal(level.ID, Assert.Single(await flex.AccessLevelsAssignedToCredential(_fixture.Key, credentialId)).AccessLevelID);
+            var door = Assert.Single(await report.HasAccessToByCredential(_fixture.Key, 0, 10, userId, credentialId));
+            Assert.Equal("Front Door", door.Description);
+            Assert.Equal("Business Hours", door.TSDescription);
+            Assert.Contains(await report.WhoHasAccessToDoor(_fixture.Key, 0, 100, door.Site, door.Controller, door.Door), w => w.CredentialId == credentialId && w.LastName == "Dijkstra");
+            Assert.Contains(await report.WhoDoesNotHaveAccessToDoor(_fixture.Key, 0, 100, door.Site, door.Controller, 2), w => w.CredentialId == credentialId);
+            var fault = await Assert.ThrowsAsync<XmlRpcFaultException>(() => flex.ApplyAccessLevelsToCredential(_fixture.Key, credentialId, new[] { new DNAAccessLevel { ID = -1 } }));
+            Assert.Equal(FlexStore.FaultNotFound, fault.FaultCode);
+
+            Assert.True(flex.RemoveAllAccessLevelsFromCredential(_fixture.Key.ToString(), credentialId));
+            Assert.Empty(await flex.AccessLevelsAssignedToCredential(_fixture.Key, credentialId));
+            Assert.Empty(await report.HasAccessToByCredential(_fixture.Key, 0, 10, userId, credentialId));
         }
     }
 }

@@ -16,6 +16,7 @@ namespace FlexServer
         public readonly Dictionary<string, string> Sessions = new Dictionary<string, string>();
         public readonly SortedDictionary<int, Dictionary<string, object>> Persons = new SortedDictionary<int, Dictionary<string, object>>();
         public readonly SortedDictionary<int, Dictionary<string, object>> Credentials = new SortedDictionary<int, Dictionary<string, object>>();
+        public readonly Dictionary<int, byte[]> Photos = new Dictionary<int, byte[]>();
         public readonly List<Dictionary<string, object>> SiteDrivers = new List<Dictionary<string, object>>();
         public readonly List<Dictionary<string, object>> Controllers = new List<Dictionary<string, object>>();
         public readonly List<Dictionary<string, object>> Doors = new List<Dictionary<string, object>>();

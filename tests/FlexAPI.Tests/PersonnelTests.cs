@@ -1,8 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
+using System.Text;
 using System.Threading.Tasks;
 using CookComputing.XmlRpc;
 using FlexServer;
 using PrilaRio.dnaFusion.Flex.V1;
+using PrilaRio.dnaFusion.Silverlight;
 using Xunit;
 
 namespace FlexAPI.Tests
@@ -38,6 +45,68 @@ namespace FlexAPI.Tests
             Assert.True(await flex.DeletePersonnelRecord(_fixture.Key, id));
             var fault = await Assert.ThrowsAsync<XmlRpcFaultException>(() => flex.PersonnelByID(_fixture.Key, id, true, false));
             Assert.Equal(FlexStore.FaultNotFound, fault.FaultCode);
+        }
+
+        [Fact]
+        public async Task Photo_UploadedAsTheClientDoes_IsServedAtTheImageUrl()
+        {
+            var flex = new FlexV1 { Url = _fixture.Url };
+            var person = new DNAPerson { UniqueKey = await flex.AddPersonnelRecord(_fixture.Key, new DNAPerson { FirstName = "Grace", LastName = "Hopper" }) };
+            var withoutPhoto = new DNAPerson { UniqueKey = await flex.AddPersonnelRecord(_fixture.Key, new DNAPerson { FirstName = "Linus", LastName = "Pauling" }) };
+            byte[] photo;
+            using (var bitmap = new Bitmap(40, 30))
+            using (var jpeg = new MemoryStream())
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                    graphics.Clear(Color.SteelBlue);
+                bitmap.Save(jpeg, ImageFormat.Jpeg);
+                photo = jpeg.ToArray();
+            }
+
+            // the answer's status, a WebException's for the refusals
+            HttpStatusCode Status(Action<WebClient> request)
+            {
+                using (var client = new WebClient())
+                {
+                    try
+                    {
+                        request(client);
+                        return HttpStatusCode.OK;
+                    }
+                    catch (WebException ex)
+                    {
+                        return ((HttpWebResponse)ex.Response).StatusCode;
+                    }
+                }
+            }
+            // as PersonnelModel.SavePhoto writes it
+            HttpStatusCode Upload(string apiKey)
+            {
+                var boundary = "---------------------------" + DateTime.Now.Ticks.ToString("x");
+                var body = new MemoryStream();
+                new Dictionary<string, string> { { "ApiKey", apiKey }, { "UserID", person.UniqueKey.ToString() } }.WriteMultipartFormData(body, boundary);
+                body.WriteMultipartFormData(boundary, "image", "photo.jpeg", "image/jpeg", new MemoryStream(photo));
+                var end = Encoding.UTF8.GetBytes("--" + boundary + "--");
+                body.Write(end, 0, end.Length);
+                return Status(client =>
+                {
+                    client.Headers[HttpRequestHeader.ContentType] = "multipart/form-data; boundary=" + boundary;
+                    client.UploadData(_fixture.Config.UploadImageURL, "POST", body.ToArray());
+                });
+            }
+
+            Assert.Equal(HttpStatusCode.Unauthorized, Upload("unknown"));
+            Assert.Equal(HttpStatusCode.OK, Upload(_fixture.Key.ToString()));
+            using (var client = new WebClient())
+            {
+                Assert.Equal(photo, client.DownloadData(person.ImageUrl(_fixture.Key, false)));
+                Assert.Equal("image/jpeg", client.ResponseHeaders[HttpResponseHeader.ContentType]);
+                var placeholder = client.DownloadData(withoutPhoto.ImageUrl(_fixture.Key, false).ToString().Replace("PhotoNotAvailable=False", "PhotoNotAvailable=True"));
+                using (var image = new Bitmap(new MemoryStream(placeholder)))
+                    Assert.True(image.Width > 0);
+            }
+            Assert.Equal(HttpStatusCode.Unauthorized, Status(client => client.DownloadData(person.ImageUrl(new APIKey { Operator = FlexServerFixture.Operator }, false))));
+            Assert.Equal(HttpStatusCode.NotFound, Status(client => client.DownloadData(withoutPhoto.ImageUrl(_fixture.Key, false))));
         }
 
         [Fact]

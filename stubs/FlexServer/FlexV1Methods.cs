@@ -65,6 +65,7 @@ namespace FlexServer
                         store.Credentials.Remove(id);
                     foreach (var members in store.GroupMembers.Values)
                         members.Remove((int)p[1]);
+                    store.Photos.Remove((int)p[1]);
                 }
                 return true;
             });
@@ -126,7 +127,8 @@ namespace FlexServer
                     return members.Select(id => new Dictionary<string, object>
                     {
                         { "UserID", id }, { "Name", store.Persons[id].Get("LastName") + ", " + store.Persons[id].Get("FirstName") },
-                        { "PersonnelType", store.Persons[id].Get("PersonnelType") ?? 0 }, { "CardCount", CredentialsOf(store, id).Length }
+                        { "PersonnelType", store.Persons[id].Get("PersonnelType") ?? 0 }, { "CardCount", CredentialsOf(store, id).Length },
+                        { "HasPhoto", store.Photos.ContainsKey(id) }
                     }).ToArray();
             });
             server.Register("FlexV1.AddPersonnelToPersonnelGroup", p => Change(store, p, name =>

@@ -180,7 +180,7 @@ namespace FlexServer
             {
                 store.CheckApiKey(p[0]);
                 lock (store.Lock)
-                    return Groups(store, Credential(store, (int)p[1])).Select(AccessLevelGroup(store)).ToArray();
+                    return Groups(store, Credential(store, (int)p[1])).Select(g => AccessLevelGroup(store, g)).ToArray();
             });
             server.Register("FlexV1.ApplyAccessLevelsToCredential", p => Change(store, p, name => ApplyLevels(store, name, Credential(store, (int)p[1]), (object[])p[2])));
             server.Register("FlexV1.ApplyAccessLevelGroup", p => Change(store, p, name => ApplyGroup(store, name, Credential(store, (int)p[2]), (int)p[1])));
@@ -292,11 +292,11 @@ namespace FlexServer
             server.Register("FlexV1_Hardware.FindAccessLevels", p => Where(store, p, store.AccessLevels, h => Equals(h["Site"], p[1]) && Equals(h["Controller"], p[2])));
             server.Register("FlexV1_Hardware.FindAssaDoors", p => Where(store, p, store.AssaDoors, h => true));
             // the access level group All Doors (FindAccessLevelGroups) holds every access level of the site
-            server.Register("FlexV1_Hardware.FindAccessLevelGroupMembers", p => { AccessLevelGroup(store, p[1]); return Where(store, p, store.AccessLevels, h => true); });
+            server.Register("FlexV1_Hardware.FindAccessLevelGroupMembers", p => { store.CheckApiKey(p[0]); AccessLevelGroup(store, p[1]); return Where(store, p, store.AccessLevels, h => true); });
             server.Register("FlexV1_Hardware.FindGlobalAccessLevelMembers", p =>
             {
-                AccessLevelGroup(store, p[1]);
                 store.CheckApiKey(p[0]);
+                AccessLevelGroup(store, p[1]);
                 lock (store.Lock)
                     return new Dictionary<string, object>
                     {
@@ -307,8 +307,8 @@ namespace FlexServer
             });
             server.Register("FlexV1_Hardware.FindAccessLevelGroupMemberMembers", p =>
             {
-                AccessLevelGroup(store, p[1]);
                 store.CheckApiKey(p[0]);
+                AccessLevelGroup(store, p[1]);
                 lock (store.Lock)
                     return store.Credentials.Values.Where(c => Groups(store, c).Contains((int)p[1])).Select(c => Row(store, c)).ToArray();
             });
@@ -755,11 +755,6 @@ namespace FlexServer
             if (group == null)
                 throw NotFound("Access level group " + key);
             return group;
-        }
-
-        static Func<int, Dictionary<string, object>> AccessLevelGroup(FlexStore store)
-        {
-            return key => AccessLevelGroup(store, key);
         }
 
         static void ApplyGroup(FlexStore store, string operatorName, Dictionary<string, object> credential, int key)

@@ -155,17 +155,17 @@ namespace FlexServer
             server.Register("FlexV1.ApplyAccessLevelGroupToPersonnelGroup", p => Change(store, p, name =>
             {
                 AccessLevelGroup(store, p[1]);
-                foreach (var credential in Members(store, p, (int)p[2]).SelectMany(id => CredentialsOf(store, id)))
+                foreach (var credential in MemberCredentials(store, p, (int)p[2]))
                     ApplyGroup(store, name, credential, (int)p[1]);
             }));
             server.Register("FlexV1.ApplyAccessLevelsToPersonnelGroup", p => Change(store, p, name =>
             {
-                foreach (var credential in Members(store, p, (int)p[1]).SelectMany(id => CredentialsOf(store, id)))
+                foreach (var credential in MemberCredentials(store, p, (int)p[1]))
                     ApplyLevels(store, name, credential, (object[])p[2]);
             }));
             server.Register("FlexV1.RemoveAllAccessLevelsFromPersonnelGroup", p => Change(store, p, name =>
             {
-                foreach (var credential in Members(store, p, (int)p[1]).SelectMany(id => CredentialsOf(store, id)))
+                foreach (var credential in MemberCredentials(store, p, (int)p[1]))
                     RemoveAll(store, name, credential);
             }));
 
@@ -654,13 +654,20 @@ namespace FlexServer
             }
         }
 
-        // The credentials of the personnel group's members, or all credentials for group 0.
+        // The credentials of the personnel group's members; an unknown group is refused.
+        static Dictionary<string, object>[] MemberCredentials(FlexStore store, object[] p, int groupId)
+        {
+            var members = Members(store, p, groupId);
+            lock (store.Lock)
+                return members.SelectMany(id => CredentialsOf(store, id)).ToArray();
+        }
+
+        // The credentials of the personnel group's members, or all credentials for group 0 (the reports).
         static Dictionary<string, object>[] GroupCredentials(FlexStore store, object[] p, int groupId)
         {
-            var members = groupId == 0 ? null : Members(store, p, groupId);
             store.CheckApiKey(p[0]);
             lock (store.Lock)
-                return store.Credentials.Values.Where(c => members == null || members.Contains(c.Get("UserID") as int? ?? 0)).ToArray();
+                return groupId == 0 ? store.Credentials.Values.ToArray() : MemberCredentials(store, p, groupId);
         }
 
         // A row of a credential's report: the credential's and its person's members, then the given name/value pairs.

@@ -356,7 +356,7 @@ namespace Toast
 
         protected virtual void SetAlignment()
         {
-            if (!hasBeenLoaded)
+            if (!hasBeenLoaded || itemsPresenterElement == null)
             {
                 return;
             }

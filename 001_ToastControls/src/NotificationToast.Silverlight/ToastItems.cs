@@ -20,9 +20,9 @@ namespace Toast
         {
             base.ClearContainerForItemOverride(element, item);
 
-            var toast = (ToastNotification)element;
+            var toast = element as ToastNotification;
 
-            if (!toast.Equals(item))
+            if (toast != null && !toast.Equals(item))
             {
                 toast.ClearValue(ContentControl.ContentProperty);
                 toast.ClearValue(ContentControl.ContentTemplateProperty);

@@ -50,8 +50,11 @@ namespace Toast
 		#region Method Overrides
 		protected override void HandleMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
 		{
-			NotificationState = ToastNotificationStates.Success;
-			Content = Toast.TextBlockIfString("Session extended");
+			if (_countDownTimer.IsEnabled)
+			{
+				NotificationState = ToastNotificationStates.Success;
+				Content = Toast.TextBlockIfString("Session extended");
+			}
 			IsBusy = false;
 			_countDownTimer.Stop();
 			base.HandleMouseLeftButtonUp(sender, e);

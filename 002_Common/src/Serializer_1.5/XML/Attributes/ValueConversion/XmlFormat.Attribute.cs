@@ -47,7 +47,7 @@ namespace PrilaRio.XML
 			if(string.IsNullOrEmpty(NodeText)) { return null; }
 			object	aTarget = prop.GetValue(SourceObject, null);
 			
-			Type objectType = aTarget.GetType();
+			Type objectType = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
 			if(ParseExact)
 			{
 				return objectType.InvokeMember("ParseExact",  flags, null, aTarget, new object[]{NodeText, Format, CultureInfo});

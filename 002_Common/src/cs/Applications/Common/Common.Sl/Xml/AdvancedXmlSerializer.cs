@@ -366,8 +366,12 @@ namespace PrilaRio.XML
                                 }
                                 else
                                 {
-                                    throw new Exception(string.Format("Unexpected property of type {0} in node {1}. Value '{2}'",
-                                        prop.PropertyType.Name, node.Name, node.Value));
+                                    System.ComponentModel.TypeConverter converter = System.ComponentModel.TypeDescriptor.GetConverter(theType);
+                                    if (converter.CanConvertFrom(typeof(string)))
+                                        value = converter.ConvertFromString(sValue);
+                                    else
+                                        throw new Exception(string.Format("Unexpected property of type {0} in node {1}. Value '{2}'",
+                                            prop.PropertyType.Name, node.Name, node.Value));
                                 }
                             }
 

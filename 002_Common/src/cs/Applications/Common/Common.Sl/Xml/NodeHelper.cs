@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 
 using PrilaRio.XML;
@@ -93,7 +94,7 @@ namespace PrilaRio.XML
         {
             if (aNode != null)
             {
-                return Convert.ToDouble(aNode.Value);
+                return Convert.ToDouble(aNode.Value, CultureInfo.InvariantCulture);
             }
             else
             {
@@ -186,7 +187,7 @@ namespace PrilaRio.XML
         {
             if (aNode != null)
             {
-                return Convert.ToDecimal(aNode.Value);
+                return Convert.ToDecimal(aNode.Value, CultureInfo.InvariantCulture);
             }
             else
             {

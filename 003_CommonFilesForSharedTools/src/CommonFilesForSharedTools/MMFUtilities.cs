@@ -127,7 +127,7 @@ namespace OcularisSharedTools
                     m_mutex.WaitOne();
                     _lPosition = m_MMV.Position;
                     bw.Write(bytes);
-                    _Offsets.Add(strPayload, _lPosition);
+                    _Offsets[strPayload] = _lPosition;
                     m_mutex.ReleaseMutex();
                 }
                 catch (Exception ex)
@@ -179,6 +179,8 @@ namespace OcularisSharedTools
                         str = this.ReadFrom(startPosi, false);
                         m_MMV.Position = length_1;
                         this.Write(str);
+                        bw.Write(new Byte[length - bytes.Length], 0, length - bytes.Length);
+                        m_MMV.Position -= length - bytes.Length;
                     }
                     m_mutex.ReleaseMutex();
                 }
@@ -287,10 +289,21 @@ namespace OcularisSharedTools
         {
             if (m_MMV != null)
             {
-                Int32 length = this.LengthFrom(lOffset);
-                m_MMV.Position = lOffset;
-                String str = this.ReadFrom((lOffset + length), true);
-                this.WriteAt(str, lOffset);
+                m_mutex.WaitOne();
+                try
+                {
+                    Int32 length = this.LengthFrom(lOffset);
+                    String str = this.ReadFrom((lOffset + length), false);
+                    Byte[] bytes = _ascii.GetBytes(str);
+                    m_MMV.Position = lOffset;
+                    m_MMV.Write(bytes, 0, bytes.Length);
+                    m_MMV.Write(new Byte[length], 0, length);
+                    m_MMV.Position -= length;
+                }
+                finally
+                {
+                    m_mutex.ReleaseMutex();
+                }
             }
         }
 

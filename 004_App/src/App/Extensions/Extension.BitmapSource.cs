@@ -21,11 +21,21 @@ namespace System.Windows.Media.Imaging
 		public static MemoryStream ToStream(this BitmapSource self, ImageFormat imageFormat)
 		{
 			var stream = new MemoryStream();
-			BitmapEncoder encoder = BitmapEncoder.Create(imageFormat.Guid);
+			BitmapEncoder encoder = CreateEncoder(imageFormat);
 
 			encoder.Frames.Add(BitmapFrame.Create(self));
 			encoder.Save(stream);
 			return stream;
+		}
+
+		private static BitmapEncoder CreateEncoder(ImageFormat imageFormat)
+		{
+			if (imageFormat.Equals(ImageFormat.Png)) return new PngBitmapEncoder();
+			if (imageFormat.Equals(ImageFormat.Jpeg)) return new JpegBitmapEncoder();
+			if (imageFormat.Equals(ImageFormat.Bmp)) return new BmpBitmapEncoder();
+			if (imageFormat.Equals(ImageFormat.Gif)) return new GifBitmapEncoder();
+			if (imageFormat.Equals(ImageFormat.Tiff)) return new TiffBitmapEncoder();
+			return BitmapEncoder.Create(imageFormat.Guid);
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace System
 		public static System.Drawing.Image ToImage(this byte[] self)
 		{
 			// convert binary array to image
-			using (var ms = new MemoryStream(self))
+			var ms = new MemoryStream(self);
 			{
 				var image = System.Drawing.Image.FromStream(ms);
 				return image;

@@ -28,6 +28,18 @@ namespace Telerik.Windows.Controls
 
         public bool? DialogResult { get; set; }
 
+        public WindowState WindowState
+        {
+            get { return _host != null ? _host.WindowState : WindowState.Normal; }
+            set
+            {
+                if (_host != null)
+                {
+                    _host.WindowState = value;
+                }
+            }
+        }
+
         public void Show()
         {
             CreateHost().Show();
@@ -36,6 +48,14 @@ namespace Telerik.Windows.Controls
         public void ShowDialog()
         {
             CreateHost().ShowDialog();
+        }
+
+        public void Activate()
+        {
+            if (_host != null)
+            {
+                _host.Activate();
+            }
         }
 
         public void Close()

@@ -39,6 +39,11 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Models
                     MainWindow.TabControl.Items.Add(new TabItem { Header = "HandKey II", Content = new HandKey2Settings { DataContext = model.HandKey2 } });
                     MainWindow.Show();
                 }
+                if (MainWindow.WindowState == WindowState.Minimized)
+                {
+                    MainWindow.WindowState = WindowState.Normal;
+                }
+                MainWindow.Activate();
                 MainWindow.BringIntoView();
             }
             finally

@@ -72,7 +72,7 @@ namespace PrilaRio.dnaFusion.Flex.Companion
             long totalBytesRead = 0;
             long totalCopiedToDestination = 0;
             int bytesRead;
-            while ((bytesRead = source.Read(buffer, 0, bufferSize)) > 0 && (!exactCount || totalCopiedToDestination < count))
+            while ((bytesRead = source.Read(buffer, 0, exactCount ? (int)Math.Min(bufferSize, count - totalCopiedToDestination) : bufferSize)) > 0 && (!exactCount || totalCopiedToDestination < count))
             {
                 totalBytesRead += bytesRead;
                 int bytesToWrite;

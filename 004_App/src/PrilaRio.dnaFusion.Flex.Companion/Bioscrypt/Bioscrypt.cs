@@ -143,11 +143,17 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt
                         : PaintImage(templateImageWithInfo.imageData, templateImageWithInfo.height, templateImageWithInfo.width, ImageFormat.Png);
                 }
 
-                Constants.m_Commands.EnableAutoFingerDetect();
             }
             catch (Exception ex)
             {
                 SiAuto.Main.LogException(ex);
+                Failed = true;
+                Template = new byte[0];
+                _eventSink.OnAlert("Enrollment failed.");
+            }
+            finally
+            {
+                Constants.m_Commands.EnableAutoFingerDetect();
             }
         }
 

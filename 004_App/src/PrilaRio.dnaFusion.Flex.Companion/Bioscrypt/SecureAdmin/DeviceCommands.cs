@@ -594,9 +594,10 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
                 m_hUnit = BII_Open_COM_Unit_MT(CommunicationOptions.serialPort, CommunicationOptions.deviceID, ref deviceError);
                 if (deviceError < 0)
                     return;
-                else if (CommunicationOptions.baudRate > 0)
+                else
                 {
-                    BII_Set_Baud_Rate_MT(m_hUnit, CommunicationOptions.baudRate);
+                    if (CommunicationOptions.baudRate > 0)
+                        BII_Set_Baud_Rate_MT(m_hUnit, CommunicationOptions.baudRate);
                     deviceError = BII_Status_MT(m_hUnit);
                     if (deviceError < 0)
                         return;
@@ -906,8 +907,8 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
             }
             else
             {
-                int xRes = 96;
-                int yRes = 96;
+                int xRes = 104;
+                int yRes = 144;
                 byte[] unpackedImage = new byte[xRes * yRes];
 
                 int returnValue = BII_Uncompress_MT(templateData, unpackedImage);
@@ -969,9 +970,9 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
 
             BII_Template_CardOnly_Extended_Info_Result[] templatesSentResult = new BII_Template_CardOnly_Extended_Info_Result[templates.Length];
             uint returnValue = BII_Store_Template_CardOnly_ExtendedInfo_MT(m_hUnit, templates.Length, 0, templates, templatesSentResult, 0);
-            if (returnValue < 0)
+            if (unchecked((int)returnValue) < 0)
             {
-                throw new System.Exception(GetErrorMessage(System.Convert.ToInt32(returnValue)));
+                throw new System.Exception(GetErrorMessage(unchecked((int)returnValue)));
             }
             if (templatesSentResult[0].iResult < 0)
             {

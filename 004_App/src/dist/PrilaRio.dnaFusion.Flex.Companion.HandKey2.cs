@@ -231,9 +231,10 @@ namespace PrilaRio.dnaFusion.Flex.Companion.HandKey2
 							{
 								TemplateScore = template.score;
 								TemplateVector = template.pTemplateVector.Get();
+								Status = "Enrolled successfully";
+								return TemplateVector;
 							}
-							Status = "Enrolled successfully";
-							return TemplateVector;
+							Failed = true;
 						}
 					}
 					if (Failed)

@@ -96,7 +96,7 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
 				LargeInteger i = this.Clone();
 				i.Expand(i.Shift); // Expand and morph exponent to remove shift/exp before exporting.
 				i.ExpandExponent(i.Exponent);
-				if(i.Size > 1)
+				if(i.Trim().Size > 1)
 				{
 					throw new OverflowException(this.ToString() + " is too large to be represented as an integer.");
 				}
@@ -108,7 +108,7 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
 		{
 			get
 			{
-				return (int) this.UIntegerValue;
+				return this.negative ? -(int) this.UIntegerValue : (int) this.UIntegerValue;
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
 		{
 			get
 			{
-				return (long)this.UInt64Value;
+				return this.negative ? -(long)this.UInt64Value : (long)this.UInt64Value;
 			}
 		}
 
@@ -295,7 +295,7 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
 			if (i1.negative != i2.negative)
 			{
 				// if i2 blows away i1, negate the subtraction so that i1 blows away i2.
-				if (i2 > i1)
+				if (i2.Abs() > i1.Abs())
 				{
 					LargeInteger tmp = i2;
 					i2 = i1;
@@ -770,16 +770,28 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Bioscrypt.SecureAdmin
 			else if (i1.Exponent < i2.Exponent)
 				i2.ExpandExponent(i2.Exponent - i1.Exponent);
 
+			bool neg1 = i1.negative && !IsZeroMagnitude(i1);
+			bool neg2 = i2.negative && !IsZeroMagnitude(i2);
+			if (neg1 != neg2)
+				return neg1 ? Lessthan : Greaterthan;
+
 			int maxSize = i1.Size;
 			if (i2.Size > maxSize) maxSize = i2.Size;
 			for (int i = maxSize - 1; i >= 0; i--)
 			{
 				uint b1 = (uint)(i < i1.Size ? i1.data[i] : 0);
 				uint b2 = (uint)(i < i2.Size ? i2.data[i] : 0);
-				if (b1 > b2) return Greaterthan;
-				if (b1 < b2) return Lessthan;
+				if (b1 > b2) return neg1 ? Lessthan : Greaterthan;
+				if (b1 < b2) return neg1 ? Greaterthan : Lessthan;
 			}
 			return Equal;
+		}
+
+		private static bool IsZeroMagnitude(LargeInteger li)
+		{
+			for (int i = 0; i < li.Size; i++)
+				if (li.data[i] != 0) return false;
+			return true;
 		}
 
 		public override bool Equals(object obj)

@@ -526,6 +526,18 @@ namespace RallaZa {
         
         public void Dispose() {
             // this.Finalize(); (Object.Finalize: nothing to release; C# may not call it, CS0245)
+            lock (this) {
+                if ((m_ConnectionPoint != null)) {
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < cnt); i = (i + 1)) {
+                        IIDPrintEngineEvents_SinkHelper tmpSinkHelper = ((IIDPrintEngineEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+                        m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

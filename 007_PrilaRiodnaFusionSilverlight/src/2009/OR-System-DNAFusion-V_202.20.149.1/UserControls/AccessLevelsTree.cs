@@ -416,7 +416,7 @@ namespace PrilaRio.dnaFusion.Silverlight
         #region Stretch
 
         public static readonly DependencyProperty StretchProperty =
-            DependencyProperty.Register("Stetch", typeof(Stretch), typeof(ImageLoader),
+            DependencyProperty.Register("Stretch", typeof(Stretch), typeof(ImageLoader),
                                         new PropertyMetadata(Stretch.Uniform));
 
         public Stretch Stretch

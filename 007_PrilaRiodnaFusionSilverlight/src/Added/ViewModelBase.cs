@@ -9,6 +9,7 @@ namespace FlexAPI.ViewModels
     public abstract class ViewModelBase : INotifyPropertyChanged, INotifyPropertyChanging, IDisposable
     {
         private readonly List<string> _validationErrors = new List<string>();
+        private string[] _publishedErrors = new string[0];
         private bool _isBusy;
         private bool _isValid = true;
 
@@ -36,7 +37,7 @@ namespace FlexAPI.ViewModels
         /// <summary>The errors the last <see cref="Validate"/> found.</summary>
         public IEnumerable<string> ValidationErrors
         {
-            get { return _validationErrors.ToArray(); }
+            get { return _publishedErrors; }
         }
 
         /// <summary>Records the message when the check finds the property invalid; returns the message or null.</summary>
@@ -52,6 +53,7 @@ namespace FlexAPI.ViewModels
         protected virtual void Validate()
         {
             _isValid = _validationErrors.Count == 0;
+            _publishedErrors = _validationErrors.ToArray();
             _validationErrors.Clear();
             RaisePropertyChanged("IsValid");
         }

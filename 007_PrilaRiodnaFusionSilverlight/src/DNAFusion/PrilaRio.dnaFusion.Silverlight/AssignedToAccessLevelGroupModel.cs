@@ -69,9 +69,16 @@ namespace PrilaRio.dnaFusion.Silverlight
 
       var service = new FlexV1() { Url = ServiceContainer.Resolve<Config>().ServiceUrl };
       var apiKey = ServiceContainer.Resolve<APIKey>();
-      var results = Members.Where(p => p.Selected).Select(item =>
-          service.RemoveAccessLevelGroup(apiKey, Group.UniqueKey, item.Source.CredentialId, null, new System.Threading.CancellationToken())).ToArray();
-      Task.WaitAll(results);
+      try
+      {
+        var results = Members.Where(p => p.Selected).Select(item =>
+            service.RemoveAccessLevelGroup(apiKey, Group.UniqueKey, item.Source.CredentialId, null, new System.Threading.CancellationToken())).ToArray();
+        await Task.WhenAll(results);
+      }
+      catch (Exception ex)
+      {
+        ExceptionHandling.LogAndDisplay(ex);
+      }
 
       await Load();
     }

@@ -146,6 +146,7 @@ namespace PrilaRio.dnaFusion.Silverlight
     public async void Enroll()
     {
       IsBusy = true;
+      Busy = true;
 
       Status = "Connecting to companion";
       MainPageModel page = ServiceContainer.Resolve<MainPageModel>();
@@ -183,6 +184,7 @@ namespace PrilaRio.dnaFusion.Silverlight
       }
 
       IsBusy = false;
+      Busy = false;
     }
 
     public class BioscryptResult

@@ -349,8 +349,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                     }
                 }, null, _cancellationToken.Token);
             }
-            catch (XmlRpcMissingUrl)
+            catch (XmlRpcMissingUrl ex)
             {
+                IsBusy = false;
+                ExceptionHandling.LogAndDisplay(ex);
             }
         }
 

@@ -157,10 +157,10 @@ namespace PrilaRio.dnaFusion.Silverlight
 						this.MainWindow.WindowState = WindowState.Maximized;
 					else
 					{
-                        this.MainWindow.Width = Int32.Parse(window.Attribute("Width").Value);
-						this.MainWindow.Height = Int32.Parse(window.Attribute("Height").Value);
-						this.MainWindow.Top = Int32.Parse(window.Attribute("Top").Value);
-						this.MainWindow.Left = Int32.Parse(window.Attribute("Left").Value);
+                        this.MainWindow.Width = (double)window.Attribute("Width");
+						this.MainWindow.Height = (double)window.Attribute("Height");
+						this.MainWindow.Top = (double)window.Attribute("Top");
+						this.MainWindow.Left = (double)window.Attribute("Left");
 					}
 				}
 			}

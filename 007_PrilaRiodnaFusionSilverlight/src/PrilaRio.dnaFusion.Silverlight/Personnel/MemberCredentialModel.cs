@@ -187,7 +187,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                         }
                         else
                         {
-                            throw;
+                            ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                            {
+                                ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.");
+                            }), null);
                         }
                     }
                     catch (Exception ex)
@@ -296,7 +299,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             {
                 try
                 {
-                    if (service.EndRemoveAllAccessLevelsFromPersonnel(lAsyncResult))
+                    if (service.EndRemoveAllAccessLevelsFromCredential(lAsyncResult))
                     {
                         ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke((Action)(() =>
                         {

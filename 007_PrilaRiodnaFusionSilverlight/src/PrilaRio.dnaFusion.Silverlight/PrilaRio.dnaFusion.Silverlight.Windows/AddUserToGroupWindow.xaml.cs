@@ -82,6 +82,8 @@ namespace PrilaRio.dnaFusion.Silverlight
         {
             IsBusy = true;
 
+            try
+            {
             APIKey apikey = (APIKey)Common.ServiceContainer.Resolve<APIKey>();
             string url = Common.ServiceContainer.Resolve<Config>().ServiceUrl;
 
@@ -110,8 +112,16 @@ namespace PrilaRio.dnaFusion.Silverlight
             }
 
             Groups = list.OrderBy(p => p.Name);
-
-            IsBusy = false;
+            }
+            catch (Exception ex)
+            {
+                Groups = Enumerable.Empty<Group>();
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         public class Group : FlexAPI.ViewModels.ViewModelBase

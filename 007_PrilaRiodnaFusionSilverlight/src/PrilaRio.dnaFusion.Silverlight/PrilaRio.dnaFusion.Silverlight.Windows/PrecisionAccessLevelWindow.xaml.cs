@@ -97,7 +97,15 @@ namespace PrilaRio.dnaFusion.Silverlight
                 var service = new FlexV1_Hardware() { Url = Common.ServiceContainer.Resolve<FlexAPI.Config>().ServiceUrl };
                 service.BeginFindTimeSchedules(((FlexAPI.APIKey)Common.ServiceContainer.Resolve<FlexAPI.APIKey>()).ToString(), AccessLevel.Site, AccessLevel.Controller, (lAsyncResult) =>
                       {
-                          var result = service.EndFindTimeSchedules(lAsyncResult);
+                          IEnumerable<DNATimeSchedule> result = null;
+                          try
+                          {
+                              result = service.EndFindTimeSchedules(lAsyncResult);
+                          }
+                          catch (Exception)
+                          {
+                              result = null;
+                          }
 
                           ISynchronizeInvoke sync = Common.ServiceContainer.Resolve<ISynchronizeInvoke>();
                           sync.Invoke(new Action(() =>

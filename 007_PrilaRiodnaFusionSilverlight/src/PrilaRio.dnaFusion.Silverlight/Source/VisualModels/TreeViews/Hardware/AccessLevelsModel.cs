@@ -84,8 +84,11 @@ namespace PrilaRio.dnaFusion.Silverlight
                                                        IsBusy = false;
                                                    }), null);
                                                }
-                                               catch (CookComputing.XmlRpc.XmlRpcFaultException)
-                                               { }
+                                               catch (CookComputing.XmlRpc.XmlRpcFaultException ex)
+                                               {
+                                                   ExceptionHandling.LogAndDisplay(ex);
+                                                   ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().Invoke(new Action(() => { IsBusy = false; }), null);
+                                               }
                                            }, null);
             }
         }
@@ -124,8 +127,11 @@ namespace PrilaRio.dnaFusion.Silverlight
                                                       }
                                                    }), null);
                                                }
-                                               catch (CookComputing.XmlRpc.XmlRpcFaultException)
-                                               { }
+                                               catch (CookComputing.XmlRpc.XmlRpcFaultException ex)
+                                               {
+                                                   ExceptionHandling.LogAndDisplay(ex);
+                                                   ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().Invoke(new Action(() => { IsBusy = false; }), null);
+                                               }
                                            }, null);
             }
         }

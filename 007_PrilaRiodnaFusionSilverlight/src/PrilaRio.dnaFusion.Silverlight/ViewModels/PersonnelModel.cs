@@ -68,6 +68,8 @@ namespace PrilaRio.dnaFusion.Silverlight
             if( Person != null )
             {
                 Person.ResetAfterUpdate( );
+                if (Companies != null)
+                    SelectedCompany = Companies.FirstOrDefault(p => p.UniqueKey == Person.Company);
 
                 // Get the credentials
                 if( UserRightsExtension.ToControlPermissions( UserRights.Personnel_ReadCredentials, _cache.Profile.Rights ).IsVisible )
@@ -418,7 +420,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             else
             {
                 if (tasks.Any() == false &&
-                    Credentials.Any(p => p.WasNew) == false)
+                    (Credentials == null || Credentials.Any(p => p.WasNew) == false))
                 {
                     toast.Info("Record has not been modified.");
                 }
@@ -426,7 +428,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                 {
                     if (tasks.Any())
                     {
-                        Task.WaitAll(tasks.ToArray());
+                        await Task.Factory.ContinueWhenAll(tasks.ToArray(), t => { });
 
                         if (tasks.Any(p => p.IsFaulted))
                         {
@@ -512,7 +514,8 @@ namespace PrilaRio.dnaFusion.Silverlight
                     newLevels.ForEach(p => p.CredentialID = credentialId);
                 }
 
-                tasks.Add(service.ApplyCardAccessLevelsToCredential(apiKey, newLevels));
+                tasks.Add(service.ApplyCardAccessLevelsToCredential(apiKey, newLevels)
+                    .ContinueWith(p => { p.Wait(); newLevels.ForEach(a => a.EditState = EditState.Normal); }));
             }
         }
 
@@ -1016,6 +1019,20 @@ namespace PrilaRio.dnaFusion.Silverlight
 
                     client.OpenWriteCompleted += async (s, e) =>
                     {
+                        if (e.Error != null)
+                        {
+                            stream.Close();
+                            notification.DataContext = new
+                            {
+                                State = ToastNotificationStates.Error,
+                                Message = "Unable to upload photo.",
+                                ExpandMessages = false,
+                                AutomaticCountdown = true
+                            };
+                            ExceptionHandling.LogAndDisplay(e.Error);
+                            return;
+                        }
+
                         stream.CopyTo(e.Result);
                         e.Result.Close();
                         stream.Close();
@@ -1699,7 +1716,11 @@ namespace PrilaRio.dnaFusion.Silverlight
                 {
                     if( e.Status == WebExceptionStatus.RequestCanceled )
                         return;
-                    throw;
+                    Common.ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke( new Action(
+                        ( ) =>
+                        {
+                            Common.ServiceContainer.Resolve<Toast.Toast>().Error( e.Message, "Error assigning access level." );
+                        } ), null );
                 }
                 catch( Exception ex )
                 {

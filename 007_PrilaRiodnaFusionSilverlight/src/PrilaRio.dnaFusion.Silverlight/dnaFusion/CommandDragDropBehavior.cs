@@ -20,10 +20,10 @@ namespace PrilaRio.dnaFusion.Silverlight
 			DependencyProperty.Register("DragCueTemplate", typeof(DataTemplate), typeof(CommandDragDropBehavior), null);
 
 		public static readonly DependencyProperty DragEnterCommandProperty =
-			DependencyProperty.Register("DragEnter", typeof(ICommand), typeof(CommandDragDropBehavior), null);
+			DependencyProperty.Register("DragEnterCommand", typeof(ICommand), typeof(CommandDragDropBehavior), null);
 
 		public static readonly DependencyProperty DragLeaveCommandProperty =
-			DependencyProperty.Register("DragLeave", typeof(ICommand), typeof(CommandDragDropBehavior), null);
+			DependencyProperty.Register("DragLeaveCommand", typeof(ICommand), typeof(CommandDragDropBehavior), null);
 
 		public static readonly DependencyProperty ResourcesProperty =
 			DependencyProperty.Register("Resources", typeof(ResourceDictionary), typeof(CommandDragDropBehavior), null);
@@ -160,7 +160,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 		{
 			var p = new DragDropParameter
 			{
-				DraggedItem = args.Data,
+				DraggedItem = DragDropPayloadManager.GetDataFromObject(args.Data, "DragData"),
 				ItemsSource = this.AssociatedObject.ItemsSource,
 				TargetItem = ((FrameworkElement)args.OriginalSource).DataContext,
 				DragVisual = DragDropPayloadManager.GetDataFromObject(args.Data, "DragVisual"),

@@ -476,7 +476,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.");
+                        }), null);
                 }
                 catch (Exception ex)
                 {

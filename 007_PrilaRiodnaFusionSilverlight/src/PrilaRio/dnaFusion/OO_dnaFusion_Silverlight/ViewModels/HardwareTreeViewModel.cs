@@ -70,8 +70,13 @@ namespace PrilaRio.dnaFusion.Silverlight
               }
             }), null);
           }
-          catch(XmlRpcFaultException)
+          catch(XmlRpcFaultException ex)
           {
+            ServiceContainer.Resolve<ISynchronizeInvoke>().Invoke(new Action(delegate
+            {
+              IsBusy = false;
+              MessageBox.Show(ex.FaultString);
+            }), null);
           }
         }, null);
       }
@@ -101,8 +106,13 @@ namespace PrilaRio.dnaFusion.Silverlight
               LoadAssaHardware();
             }), null);
           }
-          catch(XmlRpcFaultException)
+          catch(XmlRpcFaultException ex)
           {
+            ServiceContainer.Resolve<ISynchronizeInvoke>().Invoke(new Action(delegate
+            {
+              IsBusy = false;
+              MessageBox.Show(ex.FaultString);
+            }), null);
           }
         }, null);
       }
@@ -115,12 +125,23 @@ namespace PrilaRio.dnaFusion.Silverlight
       FlexV1_Hardware service = new FlexV1_Hardware() { Url = ServiceContainer.Resolve<Config>().ServiceUrl };
       service.BeginFindAssaDoors(ServiceContainer.Resolve<APIKey>().ToString(), delegate(IAsyncResult lAsyncResult)
       {
-        DNAAssaDsr[] result = service.EndFindAssaDoors(lAsyncResult);
-        ServiceContainer.Resolve<ISynchronizeInvoke>().Invoke(new Action(delegate
+        try
         {
-          result.ForEach(p => Children.Add(new AssaDsrViewModel(p)));
-          IsBusy = false;
-        }), null);
+          DNAAssaDsr[] result = service.EndFindAssaDoors(lAsyncResult);
+          ServiceContainer.Resolve<ISynchronizeInvoke>().Invoke(new Action(delegate
+          {
+            result.ForEach(p => Children.Add(new AssaDsrViewModel(p)));
+            IsBusy = false;
+          }), null);
+        }
+        catch(Exception ex)
+        {
+          ServiceContainer.Resolve<ISynchronizeInvoke>().Invoke(new Action(delegate
+          {
+            IsBusy = false;
+            MessageBox.Show(ex.Message);
+          }), null);
+        }
       }, null);
     }
 

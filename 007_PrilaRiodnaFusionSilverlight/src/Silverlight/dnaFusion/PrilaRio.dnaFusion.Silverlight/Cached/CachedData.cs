@@ -32,7 +32,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1.RetrieveSiteEntities" }) && (refresh || SiteEntities == null), Load = LoadSiteEntities, });
 			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1.RetrieveCompanies" }) && (refresh || Companies == null), Load = LoadCompanies, });
 			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1.RetrieveCardModes" }) && (refresh || CardModes == null), Load = LoadCardModes, });
-			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1.RetrieveASSACredentialFormats" }) && (refresh || ASSACredentialFormats == null), Load = LoadASSACredentialFormats, });
+			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1_Hardware.FindAssaCardFormats" }) && (refresh || ASSACredentialFormats == null), Load = LoadASSACredentialFormats, });
 			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1.RetrieveTriggerCodes" }) && (refresh || TriggerCodes == null), Load = LoadTriggerCodes, });
 			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1.RetrieveHostBasedMacros" }) && (refresh || KeyCardHostBasedMacros == null), Load = LoadKeyCardHostBasedMacros, });
 			LoadCache.Add(new LoadCacheData { CanLoad = refresh => CanInvokeAny(new[] { "FlexV1_Badging.AvailableTemplates" }) && (refresh || AvailableTemplates == null), Load = LoadAvailableTemplates, });

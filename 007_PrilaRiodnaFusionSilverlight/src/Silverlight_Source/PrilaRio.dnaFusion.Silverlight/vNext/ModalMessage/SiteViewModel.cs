@@ -82,7 +82,15 @@ namespace PrilaRio.dnaFusion.Silverlight
                                 IsBusy = false;
                             }), null);
                         }
-                        catch (XmlRpcFaultException) { }
+                        catch (XmlRpcFaultException ex)
+                        {
+                            Common.ServiceContainer.Resolve<ISynchronizeInvoke>().Invoke(new Action(() =>
+                            {
+                                treeViewItem.IsLoadingOnDemand = false;
+                                IsBusy = false;
+                                System.Windows.MessageBox.Show(ex.FaultString);
+                            }), null);
+                        }
                     }, null);
             }
         }

@@ -168,12 +168,17 @@ namespace PrilaRio.dnaFusion.Silverlight {
 					foreach (AddUserToGroupWindow.Group group in window.Groups.Where(p => p.IsChecked && !p.IsMember)) {
 						addTasks.Add(service.AddPersonnelToPersonnelGroup(apiKey, GroupMember.UserID, group.UniqueKey, group.AddDefaultAccessLevels)
 								.ContinueWith(p => {
+									p.Wait();
 									ServiceContainer.Resolve<TinyMessengerHub>().Publish(new PersonnelGroupChanged(this, group.UniqueKey));
-								}, TaskContinuationOptions.NotOnFaulted));
+								}));
 					}
 
 					if (addTasks.Count > 0) {
-						Task.WaitAll(addTasks.ToArray());
+						try {
+							Task.WaitAll(addTasks.ToArray());
+						}
+						catch (AggregateException) {
+						}
 						if (addTasks.Any(p => p.IsFaulted)) {
 							String warning = addTasks.Count == 1 ? "Unable to assign personnel group to personnel record" : "Unable to assign all personnel groups to personnel record";
 							ServiceContainer.Resolve<Toast.Toast>().Warning(warning);

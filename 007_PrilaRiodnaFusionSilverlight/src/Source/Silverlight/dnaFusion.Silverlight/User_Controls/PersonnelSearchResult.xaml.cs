@@ -101,6 +101,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 		void Search()
 		{
 			IsBusy = true;
+			var token = cts.Token;
 
 			int pageSize = PageSize();
 			var service = new FlexV1();
@@ -116,6 +117,10 @@ namespace PrilaRio.dnaFusion.Silverlight
 
                             ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
                             {
+                                if (token.IsCancellationRequested)
+                                {
+                                    return;
+                                }
                                 ItemsSource.AddRange(
                                     from p in result
                                     select new DNAPersonSearchModel(p)
@@ -129,16 +134,26 @@ namespace PrilaRio.dnaFusion.Silverlight
                                 IsBusy = false;
                             }), null);
                         }
-						catch
-						{ }
+						catch (Exception ex)
+						{
+							if (!token.IsCancellationRequested)
+							{
+								ExceptionHandling.LogAndDisplay(ex, () =>
+									{
+										IsBusy = false;
+									});
+							}
+						}
 					}
-				}, null, cts.Token);
+				}, null, token);
 		}
 
 		public void ManualSearch(string criteria)
 		{
 			this.criteria = criteria;
 			pageIndex = 1;
+			cts.Cancel();
+			cts = new CancellationTokenSource();
 			ItemsSource.Clear();
 			Search();
 		}

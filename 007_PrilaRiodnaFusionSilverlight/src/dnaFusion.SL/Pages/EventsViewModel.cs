@@ -86,14 +86,21 @@ namespace PrilaRio.dnaFusion.Silverlight
                     Url = ServiceContainer.Resolve<Config>().ServiceUrl
                 };
 
-                var events = await service.Get(ServiceContainer.Resolve<APIKey>(), -1, -1, 20, Filters.ToArray());
-
-                Events.Clear();
-                _lastIndex = -1;
-                if (events != null && events.Length > 0)
+                try
                 {
-                    _lastIndex = events.First().UniqueKey + 1;
-                    events.Where(p => p.Display).ForEach(p => Events.Add(p));
+                    var events = await service.Get(ServiceContainer.Resolve<APIKey>(), -1, -1, 20, Filters.ToArray());
+
+                    Events.Clear();
+                    _lastIndex = -1;
+                    if (events != null && events.Length > 0)
+                    {
+                        _lastIndex = events.First().UniqueKey + 1;
+                        events.Where(p => p.Display).ForEach(p => Events.Add(p));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error loading recent events.");
                 }
 
                 StartTimer();
@@ -136,16 +143,22 @@ namespace PrilaRio.dnaFusion.Silverlight
                 Url = ServiceContainer.Resolve<Config>().ServiceUrl
             };
 
-            var events = await service.Get(ServiceContainer.Resolve<APIKey>(), _lastIndex, -1, 200, Filters.ToArray());
-            if (events != null && events.Length > 0)
+            try
             {
-                _lastIndex = events.First().UniqueKey + 1;
-                var index = 0;
-                events.Where(p => p.Display).ForEach(p =>
+                var events = await service.Get(ServiceContainer.Resolve<APIKey>(), _lastIndex, -1, 200, Filters.ToArray());
+                if (events != null && events.Length > 0)
                 {
-                    Events.Insert(index, p);
-                    index++;
-                });
+                    _lastIndex = events.First().UniqueKey + 1;
+                    var index = 0;
+                    events.Where(p => p.Display).ForEach(p =>
+                    {
+                        Events.Insert(index, p);
+                        index++;
+                    });
+                }
+            }
+            catch (Exception)
+            {
             }
 
             if (_pollActive)

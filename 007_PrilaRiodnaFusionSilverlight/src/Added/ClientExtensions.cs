@@ -20,13 +20,6 @@ namespace PrilaRio.dnaFusion.Silverlight
                 action(item);
         }
 
-        /// <summary>Runs the function on each item (its result is not used).</summary>
-        public static void ForEach<T>(this IEnumerable<T> items, Func<T, bool> action)
-        {
-            foreach (var item in items.ToList())
-                action(item);
-        }
-
         /// <summary>Runs beforeRemove on each item (when given), disposes the disposable ones (when dispose), then empties the collection.</summary>
         public static void ClearAndDispose<T>(this ICollection<T> items, Action<T> beforeRemove = null, bool dispose = true)
         {

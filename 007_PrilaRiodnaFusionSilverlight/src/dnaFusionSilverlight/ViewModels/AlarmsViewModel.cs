@@ -211,7 +211,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 		public void UpdateAlarms(DNAFusionAlarm[] alarms) 
 		{
 			// Remove alarms that are no longer current
-			Alarms.Where(x => !alarms.Select(p => p.AlarmID).Contains(x.AlarmID)).ToList().ForEach(p => (Alarms.Remove(p)));
+			Alarms.Where(x => !alarms.Select(p => p.AlarmID).Contains(x.AlarmID)).ToList().ForEach(p => Alarms.Remove(p));
 
 			// Add New Alarms
 			// Update Changed Alarms

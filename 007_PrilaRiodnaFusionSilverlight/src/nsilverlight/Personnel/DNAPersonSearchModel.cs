@@ -80,7 +80,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (WebException ex)
                 {
                     if (ex.Status != WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() => ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.")), null);
                 }
                 catch (Exception ex)
                 {
@@ -115,14 +115,8 @@ namespace PrilaRio.dnaFusion.Silverlight
                                      if (tasks.Any() == false)
                                          return;
 
-                                     try
+                                     Task.Factory.ContinueWhenAll(tasks, _ => ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
                                      {
-                                         Task.WaitAll(tasks.ToArray());
-                                     }
-                                     catch (AggregateException)
-                                     {
-                                     }
-
                                      if (tasks.Any(p => p.IsFaulted || p.IsCanceled))
                                      {
                                          var message = tasks.Length == 1 ? "Unable to assign personnel group to personnel record" : "Unable to assign all personnel groups to personnel record";
@@ -133,6 +127,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                                          var message = tasks.Length == 1 ? "Successfully assign personnel group to personnel record" : "Successfully assign all personnel groups to personnel record";
                                          ServiceContainer.Resolve<Toast.Toast>().Success(message);
                                      }
+                                     }), null));
                                  };
             window.ShowDialog();
         }

@@ -86,6 +86,7 @@ namespace PrilaRio.dnaFusion.Operators
                   if (_operator.OperatorEnabled == 0) { message = "Operator is currently disabled"; return false; }
                   else
                   {
+                     if (HasAttemptsBeenReached(_operator, out message)) { return false; }
                      if (VerifyByAccountType(_operator, username, password))
                      {
                         if (IsAccountExpired(_operator, out message)
@@ -105,7 +106,12 @@ namespace PrilaRio.dnaFusion.Operators
                         message = "Login was successful";
                         return true;
                      }
-                     else { message = "Either username or password is invalid"; }
+                     else
+                     {
+                        _operator.Attempts += 1;
+                        _operator.Modify();
+                        message = "Either username or password is invalid";
+                     }
                   }
                }
                else { message = "Either username or password is invalid"; }

@@ -462,7 +462,9 @@ namespace PrilaRio.dnaFusion.Operators
             // Stop checking once any UserRight is neither enabled nor visible
             foreach (var userRight in userRights)
             {
-                result = userRight.ToControlPermissions(dataContext, rawRights);
+                var permissions = userRight.ToControlPermissions(dataContext, rawRights);
+                result.IsEnabled = result.IsEnabled && permissions.IsEnabled;
+                result.IsVisible = result.IsVisible && permissions.IsVisible;
 
                 if (!result.IsEnabled && !result.IsVisible)
                 {
@@ -480,7 +482,9 @@ namespace PrilaRio.dnaFusion.Operators
             // Stop checking once any UserRight is neither enabled nor visible
             foreach (var userRight in userRights)
             {
-                result = userRight.ToControlPermissions(dataContext, securityLevel, rawRights);
+                var permissions = userRight.ToControlPermissions(dataContext, securityLevel, rawRights);
+                result.IsEnabled = result.IsEnabled && permissions.IsEnabled;
+                result.IsVisible = result.IsVisible && permissions.IsVisible;
 
                 if (!result.IsEnabled && !result.IsVisible)
                 {

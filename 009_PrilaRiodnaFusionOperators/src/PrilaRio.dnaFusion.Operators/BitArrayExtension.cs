@@ -12,13 +12,13 @@ namespace PrilaRio.dnaFusion.Operators
         public static T GetBits<T>(this BitArray self, int startBit, int length)
         {
             int bitPosition = 0;
-            int value = 0;
+            ulong value = 0;
 
             if (self.Length >= (startBit + length))
             {
                 for (int i = startBit; i < (startBit + length); i++)
                 {
-                    value |= Convert.ToInt32(self[i]) << bitPosition;
+                    value |= Convert.ToUInt64(self[i]) << bitPosition;
                     bitPosition++;
                 }
             }

@@ -373,7 +373,9 @@ namespace PrilaRio.dnaFusion.Operators
 
             foreach (var userRight in userRights)
             {
-                permissions = userRight.ToControlPermissions(dataContext, rawRights);
+                var current = userRight.ToControlPermissions(dataContext, rawRights);
+                permissions.IsEnabled = permissions.IsEnabled && current.IsEnabled;
+                permissions.IsVisible = permissions.IsVisible && current.IsVisible;
                 if (permissions.IsEnabled == false && permissions.IsVisible == false)
                     break;
             }

@@ -128,17 +128,17 @@ namespace System.Windows
                 return;
             }
             PrilaRio.dnaFusion.Operators.ControlPermissions p = (elem.GetValue(System.Windows.Operator.ControlPermissionProperty) as ControlPermissions);
-            bool enabled = ((p == null) 
-                        || p.IsEnabled);
+            bool enabled = (((p == null) 
+                        || p.IsEnabled) && (bool)e.NewValue);
             if (!SetValue(elem, "IsEnabled", enabled))
             {
                 elem.IsHitTestVisible = enabled;
             }
         }
         
-        public static System.Windows.Visibility GetIsEnabled(System.Windows.UIElement item)
+        public static bool GetIsEnabled(System.Windows.UIElement item)
         {
-            return ((System.Windows.Visibility)(item.GetValue(System.Windows.Operator.IsEnabledProperty)));
+            return ((bool)(item.GetValue(System.Windows.Operator.IsEnabledProperty)));
         }
         
         public static void SetIsEnabled(System.Windows.UIElement item, bool value)

@@ -662,6 +662,7 @@ namespace PrilaRio.HID.OmniKey
             if (IsPACApplicationEncrypted == null)
             {
                 b = ReadHIDEncrypt(0x06, false);
+                if (b == null) return null;
                 IsPACApplicationEncrypted = (b[12] == 0x17);
             }
 
@@ -697,7 +698,7 @@ namespace PrilaRio.HID.OmniKey
                 }
             }
 
-            if (bRAPDU != null)
+            if (bResp != null)
             {
                 return bRAPDU.GetRange(0, iRLen - 2).DecryptTripleDES(SessionKey.ToArray(), IV3DES);
             }

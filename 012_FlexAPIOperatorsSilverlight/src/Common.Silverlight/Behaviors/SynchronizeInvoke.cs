@@ -89,9 +89,15 @@ namespace System.Windows.Threading
 
             _instance.BeginInvoke(() =>
             {
-                result.AsyncState = method.DynamicInvoke(args);
-                result.IsCompleted = true;
-                completed.Set();
+                try
+                {
+                    result.AsyncState = method.DynamicInvoke(args);
+                }
+                finally
+                {
+                    result.IsCompleted = true;
+                    completed.Set();
+                }
             });
 
             return result;

@@ -283,7 +283,8 @@ namespace FlexAPI
             {
                 SiAuto.Main.LogException("LoadPermissions", ex);
                 CanInvoke = new string[0];
-                throw;
+                if (onException != null)
+                    onException(ex);
             }
         }
 

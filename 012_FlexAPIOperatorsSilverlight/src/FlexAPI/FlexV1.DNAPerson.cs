@@ -1131,7 +1131,10 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
                 catch (WebException webEx)
                 {
                     if (webEx.Status == WebExceptionStatus.RequestCanceled) { }
-                    else throw;
+                    else ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
+                    {
+                        ServiceContainer.Resolve<Toast.Toast>().Error(webEx.Message, "Error assigning access level.");
+                    }), null);
                 }
                 catch (Exception ex)
                 {
@@ -1163,7 +1166,10 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
                 catch (WebException webEx)
                 {
                     if (webEx.Status == WebExceptionStatus.RequestCanceled) { }
-                    else throw;
+                    else ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
+                    {
+                        ServiceContainer.Resolve<Toast.Toast>().Error(webEx.Message, "Error assigning access level.");
+                    }), null);
                 }
                 catch (Exception ex)
                 {
@@ -1260,7 +1266,10 @@ namespace PrilaRio.dnaFusion.Flex.V1 {
                 catch (WebException webEx)
                 {
                     if (webEx.Status == WebExceptionStatus.RequestCanceled) { }
-                    else throw;
+                    else ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
+                    {
+                        ServiceContainer.Resolve<Toast.Toast>().Error(webEx.Message, "Error removing access levels.");
+                    }), null);
                 }
                 catch (Exception ex)
                 {

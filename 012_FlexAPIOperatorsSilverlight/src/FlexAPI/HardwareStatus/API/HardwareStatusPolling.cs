@@ -68,7 +68,8 @@ namespace PrilaRio.dnaFusion.Flex.V1
       {
           foreach (var status in AStatus)
           {
-              StatusStore container = store[status.Address];
+              StatusStore container;
+              store.TryGetValue(status.Address, out container);
 
               if (container != null)
               {
@@ -131,8 +132,12 @@ namespace PrilaRio.dnaFusion.Flex.V1
           string lServiceUrl = ServiceContainer.Resolve<Config>().ServiceUrl;
           APIKey lAPIKey = ServiceContainer.Resolve<APIKey>();
 
-          await RefreshStatus(lServiceUrl, lAPIKey);
-          await NewStatus(lServiceUrl, lAPIKey);
+          try
+          {
+              await RefreshStatus(lServiceUrl, lAPIKey);
+              await NewStatus(lServiceUrl, lAPIKey);
+          }
+          catch (Exception){};
 
           try
           {

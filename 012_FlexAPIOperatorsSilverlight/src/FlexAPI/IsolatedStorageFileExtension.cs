@@ -14,7 +14,7 @@ namespace FlexAPI
                 store.DeleteDirectoryRecursive(Path.Combine(directory, subDirectory), searchPattern);
             foreach (var file in store.GetFileNames(Path.Combine(directory, searchPattern)))
                 store.DeleteFile(Path.Combine(directory, file));
-            if (store.GetFileNames(Path.Combine(directory, "*")).Length == 0)
+            if (store.GetFileNames(Path.Combine(directory, "*")).Length == 0 && store.GetDirectoryNames(Path.Combine(directory, "*")).Length == 0)
                 store.DeleteDirectory(directory);
         }
     }

@@ -313,7 +313,7 @@ namespace PrilaRio.dnaFusion.Flex.V1
             {
                 if (!_lastCardNumberCheckValue.IsEmpty() && _lastCardNumberCheckValue == cardNumber)
                 {
-                    if (_lastCardNumberCheckResult)
+                    if (_lastCardNumberCheckResult && !ServiceContainer.Resolve<FlexAPI.ACachedData>().SettingBool("Personnel Allow Duplicate PIN and Card"))
                     {
                         AddErrorToPropertyAndNotifyErrorChanges(propertyName, new ValidationErrorInfo() { ErrorCode = errorCode, ErrorMessage = errorMsg });
                     }
@@ -335,14 +335,16 @@ namespace PrilaRio.dnaFusion.Flex.V1
                     if (IsNew)
                     {
                         var thisCr = this;
-                        newActive = await api.DoesCardNumberExist(apiKey, cardNumber);
+                        try { newActive = await api.DoesCardNumberExist(apiKey, cardNumber); }
+                        catch (Exception) { _lastCardNumberCheckValue = null; return; }
 
                         thisCr._lastCardNumberCheckResult = newActive;
                     }
                     else
                     {
                         var thisCr = this;
-                        newActive = await api.DoesCardNumberExistButIgnore(apiKey, cardNumber, UniqueKey);
+                        try { newActive = await api.DoesCardNumberExistButIgnore(apiKey, cardNumber, UniqueKey); }
+                        catch (Exception) { _lastCardNumberCheckValue = null; return; }
 
                         thisCr._lastCardNumberCheckResult = newActive;
                     }
@@ -363,11 +365,16 @@ namespace PrilaRio.dnaFusion.Flex.V1
 
         async void DoesPinCodeAlreadyExists(string pinCode, string propertyName, int errorCode, string errorMsg)
         {
+            if (pinCode.IsEmpty())
+            {
+                RemoveErrorFromPropertyAndNotifyErrorChanges(propertyName, errorCode);
+            }
+
             if (!pinCode.IsEmpty())
             {
                 if (!_lastPinCodeCheckValue.IsEmpty() && _lastPinCodeCheckValue == pinCode)
                 {
-                    if (_lastPinCodeCheckResult)
+                    if (_lastPinCodeCheckResult && !ServiceContainer.Resolve<FlexAPI.ACachedData>().SettingBool("Allow Duplicate Pins"))
                     {
                         AddErrorToPropertyAndNotifyErrorChanges(propertyName, new ValidationErrorInfo() { ErrorCode = errorCode, ErrorMessage = errorMsg });
                     }

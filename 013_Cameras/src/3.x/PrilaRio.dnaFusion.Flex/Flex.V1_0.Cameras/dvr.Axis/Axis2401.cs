@@ -71,9 +71,14 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Axis
                         break;
                     }
 
-                    for (int j = 0; j < subscribers.Count; j++)
+                    HttpListenerContext[] current;
+                    lock (this)
                     {
-                        HttpListenerContext context = subscribers[j];
+                        current = subscribers.ToArray();
+                    }
+                    for (int j = 0; j < current.Length; j++)
+                    {
+                        HttpListenerContext context = current[j];
                         try
                         {
                             context.Response.OutputStream.Write(frame, 0, byteCount);

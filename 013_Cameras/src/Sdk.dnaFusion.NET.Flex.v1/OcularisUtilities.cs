@@ -42,12 +42,12 @@ namespace PrilaRio.dnaFusion.Flex.V1.Cameras.Ocularis
 
         public INVRAdapter Adapter
         {
-            get { return _adapterInterface.Adapter; }
+            get { return _adapterInterface != null ? _adapterInterface.Adapter : null; }
         }
 
         public IEnumerable<ICamera> Cameras
         {
-            get { return _adapterInterface.Cameras; }
+            get { return _adapterInterface != null ? (IEnumerable<ICamera>)_adapterInterface.Cameras : Enumerable.Empty<ICamera>(); }
         }
 
         private AugaAdapter(IDriverProvider driverProvider)

@@ -105,13 +105,22 @@ namespace Ocularis
 
         void OnGetTimelineDone(IAsyncResult ar)
         {
+            TimelineBlock tb;
             lock (this)
             {
-                TimelineBlock tb = _currentRequest.EndInvoke(ar);
-                _currentRequest = null;
-                if (tb == null) return;
+                try
+                {
+                    tb = _currentRequest.EndInvoke(ar);
+                }
+                catch (Exception)
+                {
+                    tb = null;
+                }
+            }
 
-                lock (_timelineResults)
+            lock (_timelineResults)
+            {
+                if (tb != null)
                 {
                     DateTime tbNow = DateTime.UtcNow;
                     if (tb._stop > tbNow)
@@ -121,6 +130,10 @@ namespace Ocularis
                         _timelineResults.Add(tb._hour_id, tb);
                 }
 
+                lock (this)
+                {
+                    _currentRequest = null;
+                }
             }
         }
 

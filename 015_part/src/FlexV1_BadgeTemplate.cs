@@ -81,8 +81,9 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging
       try
       {
         Main.LogString("templateName", templateName);
-        var templatePath = Path.Combine(DNAFusion.TemplatePath(), templateName + ".bdg");
-        if(!File.Exists(templatePath))
+        var templateRoot = Path.GetFullPath(DNAFusion.TemplatePath()).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+        var templatePath = Path.GetFullPath(Path.Combine(templateRoot, templateName + ".bdg"));
+        if(!templatePath.StartsWith(templateRoot, StringComparison.OrdinalIgnoreCase) || !File.Exists(templatePath))
         {
           Main.LogString("Template not found", templatePath);
           return null;

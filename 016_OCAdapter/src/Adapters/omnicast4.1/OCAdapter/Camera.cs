@@ -610,7 +610,7 @@ namespace OCAdapter
             }
             if (_peer != null)
             {
-                return _peer.HasPanTiltZoomBox() && _priv.UserGroupSourcePrivilegeHasPTZ;
+                return _peer.HasPanTiltDirect() && _priv.UserGroupSourcePrivilegeHasPTZ;
             }
             return _info != null && _info.AbsolutePanTilt;
         }
@@ -758,6 +758,10 @@ namespace OCAdapter
 
         public DynamicPlaybackURL GetDynamicPlaybackURL(DateTime dtWhenInUTC)
         {
+            if (_priv == null || !_priv.UserGroupSourcePrivilegeHasPlayback)
+            {
+                return null;
+            }
             if (!MakePeer())
             {
                 return null;
@@ -1112,7 +1116,7 @@ namespace OCAdapter
             {
                 return null;
             }
-            if (_peer is ITimelineProvider)
+            if (_peer is ITimelineStringProvider)
             {
                 return (_peer as ITimelineStringProvider).GetTimelineString(dtStart, dtStop);
             }

@@ -186,12 +186,12 @@ namespace OCAdapter
             int retVal = 0;
             try
             {
-                List<SourceToViewCarouselInfo> newlist = _carousel.SourceToViewCarousels.ToList();
+                List<SourceToViewCarouselInfo> newlist = (_carousel.SourceToViewCarousels ?? new SourceToViewCarouselInfo[0]).ToList();
                 SourceToViewCarouselInfo newitem = new SourceToViewCarouselInfo();
 
                 newitem.SourceToViewCarouselSourceID = (carouselEntry.Camera as OCCamera).GetOCID();
                 newitem.SourceToViewCarouselDwellTime = (short)carouselEntry.Dwell.TotalSeconds;
-                newitem.SourceToViewCarouselSelectionIndex = (byte)(_carousel.SourceToViewCarousels.Length);
+                newitem.SourceToViewCarouselSelectionIndex = (byte)(newlist.Count);
                 newitem.SourceToViewCarouselCarouselID = _carousel.ViewCarouselID;
                 newitem.SourceToViewCarouselID = OCAdapter._server.AddSourceToViewCarousel(newitem);
 
@@ -395,7 +395,7 @@ namespace OCAdapter
         public void PaintContent(Control parent, System.Drawing.Graphics g, System.Drawing.Rectangle r)
         {
             bool drawn = false;
-            foreach (CarouselEntry entry in Carousel)
+            foreach (CarouselEntry entry in Carousel.Skip(_carouselIndex).Take(1))
             {
                 drawn = true;
                 System.Drawing.Image bmp = OCAdapter.GetSnapshot(entry.Camera);

@@ -129,7 +129,7 @@ namespace OCAdapter
         {
             get
             {
-                return _bookmark.Case.CaseComment;
+                return _bookmark.Case != null ? _bookmark.Case.CaseComment : null;
             }
             set
             {
@@ -147,7 +147,7 @@ namespace OCAdapter
 
         public string Classification
         {
-            get { return _bookmark.Classification.ClassificationName; }
+            get { return _bookmark.Classification != null ? _bookmark.Classification.ClassificationName : null; }
             set
             {
                 _bookmark.Classification = OCAdapter._bookmarkhandler.GetClassificationByName(value);
@@ -163,6 +163,9 @@ namespace OCAdapter
 
                 if (BookmarkFiles.Any(bf => bf.Status == BookmarkFileStatuses.Pending))
                     return BookmarkStatuses.InProgress;
+
+                if (BookmarkFiles.Any(bf => bf.Status == BookmarkFileStatuses.Queued))
+                    return BookmarkStatuses.Queued;
 
                 if (BookmarkFiles.All(bf => bf.Status == BookmarkFileStatuses.Complete))
                     return BookmarkStatuses.Complete;

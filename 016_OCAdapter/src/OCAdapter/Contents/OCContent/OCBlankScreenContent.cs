@@ -16,20 +16,24 @@ namespace OCAdapter
 
         public bool Acknowledgement
         {
-            get { return m_bAcknowledgementRequired; }
+            get { return _bsInfo.ViewBlackScreenAcknowledgementRequired; }
             set
             {
                 m_bAcknowledgementRequired = value;
+                _bsInfo.ViewBlackScreenAcknowledgementRequired = value;
                 UpdateSettings();
+                SaveSettings();
             }
         }
         public bool AudioAlert
         {
-            get { return m_bAudioAlertActive; }
+            get { return _bsInfo.ViewBlackScreenHasAudibleAlert; }
             set
             {
                 m_bAudioAlertActive = value;
+                _bsInfo.ViewBlackScreenHasAudibleAlert = value;
                 UpdateSettings();
+                SaveSettings();
             }
         }
         OCBlankScreenControl _ctrl = new OCBlankScreenControl();

@@ -261,6 +261,14 @@ namespace OCAdapter
             list.Add(Exporting2);
             list.Add(Client5);
             this._privileges = list.ToArray();
+            foreach (var item in list)
+            {
+                var asBool = item as Ocularis.BoolPrivilegeValue;
+                if (asBool != null)
+                {
+                    _userPrivilegeValues[asBool.Privilege] = asBool.Value;
+                }
+            }
         }
         public Dictionary<string, bool> Privileges
         {

@@ -13,6 +13,7 @@ namespace OCAdapter
         internal static Dictionary<int, OCLayout> _allLayouts = new Dictionary<int, OCLayout>();
         ViewInfo _vInfo;
         OCLayoutGroup _parentGroup;
+        bool _clonedFromShare;
 
         internal ViewInfo VI
         {
@@ -385,9 +386,12 @@ namespace OCAdapter
 
         internal void Delete()
         {
-            foreach (OCViewport vp in m_viewports.Values)
+            if (!_clonedFromShare)
             {
-                vp.Delete();
+                foreach (OCViewport vp in m_viewports.Values)
+                {
+                    vp.Delete();
+                }
             }
             m_viewports.Clear();
 
@@ -481,7 +485,8 @@ namespace OCAdapter
         /// <param name="sharedLayout"></param>
         internal void CloneShare(OCLayout sharedLayout)
         {
-            m_viewports = sharedLayout.m_viewports;
+            m_viewports = new Dictionary<string, ViewPort>(sharedLayout.m_viewports);
+            _clonedFromShare = true;
         }
 
     }

@@ -351,7 +351,8 @@ namespace OCAdapter
         {
             foreach (var viewGroup in _childGroups.Values)
             {
-                viewGroup.DeleteChildren();
+                if (!viewGroup.IsSharedMirror())
+                    viewGroup.DeleteChildren();
             }
             _childGroups.Clear();
             _vgInfo.ViewGroups = new ViewGroupInfo [0];

@@ -50,11 +50,11 @@ namespace PrilaRio.dnaFusion.Flex {
 
         private static CX509PrivateKey CreatePrivateKey() {
             var privateKey = new CX509PrivateKey {
-                ProviderName = "Microsoft Base Cryptographic Provider v1.0",
+                ProviderName = "Microsoft RSA SChannel Cryptographic Provider",
                 ProviderType = X509ProviderType.XCN_PROV_RSA_SCHANNEL,
                 MachineContext = true,
                 Length = 2048,
-                KeySpec = X509KeySpec.XCN_AT_SIGNATURE,
+                KeySpec = X509KeySpec.XCN_AT_KEYEXCHANGE,
                 ExportPolicy = X509PrivateKeyExportFlags.XCN_NCRYPT_ALLOW_PLAINTEXT_EXPORT_FLAG,
                 KeyUsage = X509PrivateKeyUsageFlags.XCN_NCRYPT_ALLOW_ALL_USAGES
             };

@@ -239,7 +239,7 @@ namespace PrilaRio.dnaFusion.Flex.XmlRpc
 		{
 			BeginValue(name);
 			fWriter.WriteStartElement("dateTime.iso8601");
-			fWriter.WriteString(value.ToString(DATE_FORMAT));
+			fWriter.WriteString(value.ToString(DATE_FORMAT, DateTimeFormatInfo.InvariantInfo));
 			fWriter.WriteEndElement();
 			EndValue();
 		}
@@ -415,8 +415,8 @@ namespace PrilaRio.dnaFusion.Flex.XmlRpc
 					node = node.ParentNode.ParentNode as XmlElement;
 					break;
 				case StateKind.Struct:
-					node = node.ParentNode.ParentNode.ParentNode as XmlElement;
-					break;
+					fCurrentParamElement = node.ParentNode.ParentNode.ParentNode as XmlElement;
+					return res;
 			}
 			fCurrentParamElement = node.NextSibling as XmlElement;
 			return res;
@@ -469,8 +469,8 @@ namespace PrilaRio.dnaFusion.Flex.XmlRpc
 					node = node.ParentNode.ParentNode as XmlElement;
 					break;
 				case StateKind.Struct:
-					node = node.ParentNode.ParentNode.ParentNode as XmlElement;
-					break;
+					fCurrentParamElement = node.ParentNode.ParentNode.ParentNode as XmlElement;
+					return;
 			}
 			fCurrentParamElement = node.NextSibling as XmlElement;
 		}

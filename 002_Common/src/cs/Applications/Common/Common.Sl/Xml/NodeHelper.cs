@@ -223,7 +223,7 @@ namespace PrilaRio.XML
         {
             if (aNode != null)
             {
-                return Convert.ToSingle(aNode.Value);
+                return Convert.ToSingle(aNode.Value, CultureInfo.InvariantCulture);
             }
             else
             {

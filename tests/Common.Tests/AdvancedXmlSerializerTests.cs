@@ -42,6 +42,21 @@ namespace Common.Tests
         public long Number { get; set; }
     }
 
+    public class Reading
+    {
+        public double Celsius { get; set; }
+
+        public decimal Price { get; set; }
+
+        public int? Door { get; set; }
+    }
+
+    public class Permit
+    {
+        [XmlFormat("ToString", "yyyy-MM-dd")]
+        public DateTime? Expires { get; set; }
+    }
+
     public class AdvancedXmlSerializerTests
     {
         [Fact]
@@ -73,6 +88,36 @@ namespace Common.Tests
             Assert.Null(copy.Pin);
             Assert.Equal("Oslo", copy.Home.City);
             Assert.Equal(new long[] { 7, 9000000000 }, copy.Badges.Select(b => b.Number));
+        }
+
+        [Fact]
+        public void ValueTypePropertiesAreReadBackAsWritten()
+        {
+            var serializer = new AdvancedXmlSerializer();
+            var stream = new MemoryStream();
+            serializer.Serialize(new Reading { Celsius = 21.5, Price = 9.95m, Door = 3 }, stream);
+
+            var copy = new Reading();
+            stream.Position = 0;
+            serializer.Deserialize(copy, stream);
+
+            Assert.Equal(21.5, copy.Celsius);
+            Assert.Equal(9.95m, copy.Price);
+            Assert.Equal(3, copy.Door);
+        }
+
+        [Fact]
+        public void FormattedNullablePropertyIsReadIntoANewObject()
+        {
+            var serializer = new AdvancedXmlSerializer();
+            var stream = new MemoryStream();
+            serializer.Serialize(new Permit { Expires = new DateTime(2030, 1, 31) }, stream);
+
+            var copy = new Permit();
+            stream.Position = 0;
+            serializer.Deserialize(copy, stream);
+
+            Assert.Equal(new DateTime(2030, 1, 31), copy.Expires);
         }
 
         [Fact]

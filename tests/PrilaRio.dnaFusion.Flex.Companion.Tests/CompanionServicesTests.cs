@@ -181,5 +181,14 @@ namespace PrilaRio.dnaFusion.Flex.Companion.Tests
                 SettingsTests.RemoveUserConfig();
             }
         }
+
+        [Fact]
+        public void Bioscrypt_SerialReaderWithoutABaudRateConnects()
+        {
+            using (var reader = new Bioscrypt.Bioscrypt(1, this, 1, 0, 0))
+            {
+                Assert.True(reader.Connect());
+            }
+        }
     }
 }

@@ -231,7 +231,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                     }
                     else
                     {
-                        throw;
+                        ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.");
+                        }), null);
                     }
                 }
                 catch (Exception ex)
@@ -316,7 +319,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                     }
                     else
                     {
-                        throw;
+                        ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.");
+                        }), null);
                     }
                 }
                 catch (Exception ex)
@@ -489,7 +495,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                     }
                     else
                     {
-                        throw;
+                        ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error copying access levels.");
+                        }), null);
                     }
                 }
                 catch (Exception ex)

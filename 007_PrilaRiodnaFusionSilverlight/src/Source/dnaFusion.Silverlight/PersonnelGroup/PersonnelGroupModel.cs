@@ -238,7 +238,8 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        Common.ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new System.Action(() =>
+                            Common.ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.")), null);
                 }
                 catch (System.Exception ex)
                 {
@@ -263,7 +264,8 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        Common.ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new System.Action(() =>
+                            Common.ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level group.")), null);
                 }
                 catch (System.Exception ex)
                 {
@@ -365,7 +367,8 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        Common.ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new System.Action(() =>
+                            Common.ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.")), null);
                 }
                 catch (System.Exception ex)
                 {

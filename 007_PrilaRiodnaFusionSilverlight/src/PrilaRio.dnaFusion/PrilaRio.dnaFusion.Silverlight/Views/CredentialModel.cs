@@ -460,7 +460,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             {
                 try
                 {
-                    if (service.EndRemoveAllAccessLevelsFromPersonnel(lAsyncResult))
+                    if (service.EndRemoveAllAccessLevelsFromCredential(lAsyncResult))
                     {
                         ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
                         {

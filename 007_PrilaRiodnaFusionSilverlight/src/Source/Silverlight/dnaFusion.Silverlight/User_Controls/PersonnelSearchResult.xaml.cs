@@ -113,7 +113,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 					{
 						try
 						{
-							DNAPerson[] result = service.EndInstantSearch(lAsyncResult);
+							DNAPerson[] result = service.EndPagedInstantSearch(lAsyncResult);
 
                             ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
                             {

@@ -42,5 +42,17 @@ namespace PrilaRio.dnaFusion.Silverlight.Tests
             Assert.True(change.NewValue);
             OperatorClientFixture.AssertNoWpfLoaded();
         }
+
+        [Fact]
+        public void ValidationErrors_ListWhatTheLastValidationFound()
+        {
+            var login = new LoginViewModel();
+            login.Username = string.Empty;
+            Assert.Equal(new[] { "Please enter a username." }, login.ValidationErrors);
+
+            login.Username = OperatorClientFixture.Operator;
+            Assert.Empty(login.ValidationErrors);
+            OperatorClientFixture.AssertNoWpfLoaded();
+        }
     }
 }

@@ -555,7 +555,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error copying access levels.");
+                        }), null);
                 }
                 catch (Exception ex)
                 {
@@ -712,7 +715,11 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error sending pending alarm.");
+                            ReloadAccessLevels();
+                        }), null);
                 }
                 catch (Exception ex)
                 {
@@ -749,7 +756,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error sending pending alarm.");
+                        }), null);
                 }
                 catch (Exception ex)
                 {

@@ -210,7 +210,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (WebException ex)
                 {
                     if (ex.Status != WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() => ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.")), null);
                 }
                 catch (Exception ex)
                 {
@@ -232,7 +232,7 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (WebException ex)
                 {
                     if (ex.Status != WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() => ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.")), null);
                 }
                 catch (Exception ex)
                 {

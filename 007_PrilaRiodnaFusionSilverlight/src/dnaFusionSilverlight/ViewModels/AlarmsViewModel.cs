@@ -37,8 +37,15 @@ namespace PrilaRio.dnaFusion.Silverlight
 				IsBusy = true;
 
 				var wsFF = new FlexV1_HardwareStatus {Url = ServiceContainer.Resolve<Config>().ServiceUrl};
-				DNAFusionAlarm[] alarms = await wsFF.CurrentAlarms(ServiceContainer.Resolve<APIKey>());
-				alarms.ForEach(p => Alarms.Add(p));
+				try
+				{
+					DNAFusionAlarm[] alarms = await wsFF.CurrentAlarms(ServiceContainer.Resolve<APIKey>());
+					alarms.ForEach(p => Alarms.Add(p));
+				}
+				catch (Exception ex)
+				{
+					ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error loading current alarms.");
+				}
 				IsBusy = false;
 
 				StartStatusTimer();
@@ -266,7 +273,14 @@ namespace PrilaRio.dnaFusion.Silverlight
 				return;
 
 			var wsFF = new FlexV1_HardwareStatus { Url = serviceUrl };
-			DNAFusionAlarm[] alarms = await wsFF.CurrentAlarms(ServiceContainer.Resolve<APIKey>());
+			DNAFusionAlarm[] alarms = null;
+			try
+			{
+				alarms = await wsFF.CurrentAlarms(ServiceContainer.Resolve<APIKey>());
+			}
+			catch (Exception)
+			{
+			}
 
 			if (alarms != null && PollActive) 
 			{

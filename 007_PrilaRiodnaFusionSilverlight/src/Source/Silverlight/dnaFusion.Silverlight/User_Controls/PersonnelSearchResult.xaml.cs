@@ -170,6 +170,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 			{
 				pageIndex++;
 				loadMore.IsBusy = true;
+				var token = cts.Token;
 
 				int pageSize = PageSize();
 				var service = new FlexV1();
@@ -182,6 +183,11 @@ namespace PrilaRio.dnaFusion.Silverlight
                             DNAPerson[] result = service.EndPagedInstantSearch(lAsyncResult2);
                             ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
                             {
+                                if (token.IsCancellationRequested)
+                                {
+                                    loadMore.IsBusy = false;
+                                    return;
+                                }
                                 result.ForEach(p => this.ItemsSource.Insert(this.ItemsSource.Count - 1, new DNAPersonSearchModel(p)));
                                 loadMore.IsBusy = false;
                                 if (result.Length < pageSize)

@@ -57,5 +57,25 @@ namespace PrilaRio.dnaFusion.Silverlight.Tests
             Assert.Null(cache.CanInvoke);
             OperatorClientFixture.AssertNoWpfLoaded();
         }
+
+        [Fact]
+        public void StartLoadingData_LoadsTheAssaCredentialFormats_WhenTheServerOffersTheMethodItCalls()
+        {
+            var key = _fixture.LogOn();
+            var cache = new CachedData
+            {
+                Profile = new OperatorProfile("Administrator", new byte[256], AdminLevel.System, new Tenant[0], new int[0])
+            };
+            var updates = new List<string>();
+            var finished = new ManualResetEventSlim();
+
+            cache.StartLoadingData(key, _fixture.Config.ServiceUrl, e => { }, updates.Add, finished.Set);
+
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(30)), "the cache did not finish loading");
+            Assert.Contains("FlexV1_Hardware.FindAssaCardFormats", cache.CanInvoke);
+            Assert.Contains("Retrieve ASSA Credential Formats...", updates);
+            Assert.NotNull(cache.ASSACredentialFormats);
+            OperatorClientFixture.AssertNoWpfLoaded();
+        }
     }
 }

@@ -9,12 +9,12 @@ namespace PrilaRio.dnaFusion.Operators
         public static T GetBits<T>(this BitArray self, int startBit, int length)
         {
             int shiftCount = 0;
-            Int32 retval = 0;
+            UInt64 retval = 0;
             if (self.Length >= startBit + length)
             {
                 for (int i = startBit; i < startBit + length; i++)
                 {
-                    retval |= (Convert.ToInt32(self[i]) << shiftCount);
+                    retval |= (Convert.ToUInt64(self[i]) << shiftCount);
                     shiftCount++;
                 }
             }

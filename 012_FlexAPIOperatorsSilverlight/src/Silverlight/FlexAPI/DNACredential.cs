@@ -392,7 +392,9 @@ namespace PrilaRio.dnaFusion.Flex.V1
                     api.Url = ServiceContainer.Resolve<FlexAPI.Config>().ServiceUrl;
 
                     var thisCd = this;
-                    var newActive = await api.DoesPINCodeExistButIgnore(apiKey, pinCode, UniqueKey);
+                    bool newActive;
+                    try { newActive = await api.DoesPINCodeExistButIgnore(apiKey, pinCode, UniqueKey); }
+                    catch (Exception) { _lastPinCodeCheckValue = null; return; }
 
                     thisCd._lastPinCodeCheckResult = newActive;
 

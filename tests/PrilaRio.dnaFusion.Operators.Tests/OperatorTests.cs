@@ -113,6 +113,28 @@ namespace PrilaRio.dnaFusion.Operators.Tests
         }
 
         [Fact]
+        public void OperatorLoginLocksTheAccountAfterItsFailedAttempts()
+        {
+            Library.DNAOperator record = Operator("Guard3");
+            record.LogFailedAttempts = 3;
+            record.Attempts = 0;
+            string message;
+
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.False(new Operators.DNAOperator().Login("Guard3", "wrong", out message));
+                Assert.Equal("Either username or password is invalid", message);
+            }
+            Assert.Equal(3, record.Attempts);
+
+            Assert.False(new Operators.DNAOperator().Login("Guard3", "wrong", out message));
+            Assert.Equal("Account is locked\nAccount must be reset by administrator", message);
+            Assert.False(new Operators.DNAOperator().Login("Guard3", "secret", out message));
+            Assert.Equal("Account is locked\nAccount must be reset by administrator", message);
+            Assert.Equal(4, record.Logons);
+        }
+
+        [Fact]
         public void RightsEvaluateByTheProfileBitsAndTheSecurityLevel()
         {
             BitArray rights = new BitArray(80 * 8);

@@ -118,6 +118,18 @@ namespace FlexAPI.Operators.Silverlight.Tests
         }
 
         [Fact]
+        public void RightsCollection_KeepsTheRestrictionOfAnEarlierRight()
+        {
+            var bits = new BitArray(1024);
+            UserRights.PersonnelField1.SetValue(2, bits);   // Read Only
+            UserRights.ShowAlarms.SetValue(1, bits);
+
+            var permissions = new[] { UserRights.PersonnelField1, UserRights.ShowAlarms }.ToControlPermissions(bits);
+            Assert.True(permissions.IsVisible);
+            Assert.False(permissions.IsEnabled);
+        }
+
+        [Fact]
         public void PriorityRights_FollowTheirBaseRight()
         {
             // 007 AlarmsViewModel.PriorityToRight: the right for priority p is the base right + (p - 1)

@@ -157,5 +157,19 @@ namespace PrilaRio.dnaFusion.Operators.Tests
             ControlPermissions all = new[] { UserRights.CardField1, UserRights.CardField2 }.ToControlPermissions(rights);
             Assert.False(all.IsEnabled || all.IsVisible);
         }
+
+        [Fact]
+        public void RightsListKeepsTheRestrictionOfAnEarlierRight()
+        {
+            BitArray rights = new BitArray(80 * 8);
+            UserRights.CardField1.SetValue(2, rights);
+            UserRights.CardField3.SetValue(3, rights);
+            UserRights.ALLOWEDITRDR_H.SetValue(1, rights);
+
+            ControlPermissions normal = new[] { UserRights.CardField1, UserRights.CardField3 }.ToControlPermissions(rights);
+            ControlPermissions high = new[] { UserRights.CardField1, UserRights.ALLOWEDITRDR }.ToControlPermissions(null, DNASecurityLevel.High, rights);
+            Assert.True(normal.IsVisible && !normal.IsEnabled);
+            Assert.True(high.IsVisible && !high.IsEnabled);
+        }
     }
 }

@@ -77,5 +77,23 @@ namespace PrilaRio.dnaFusion.Silverlight.Tests
             Assert.NotNull(cache.ASSACredentialFormats);
             OperatorClientFixture.AssertNoWpfLoaded();
         }
+
+        [Fact]
+        public void StartLoadingData_ServerUnreachable_ReportsTheErrorAndFinishesWithoutPermissions()
+        {
+            var cache = new CachedData
+            {
+                Profile = new OperatorProfile("Administrator", new byte[256], AdminLevel.System, new Tenant[0], new int[0])
+            };
+            var errors = new List<Exception>();
+            var finished = new ManualResetEventSlim();
+
+            cache.StartLoadingData(new APIKey { Operator = OperatorClientFixture.Operator }, "http://127.0.0.1:1/", errors.Add, _ => { }, finished.Set);
+
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(30)), "the cache did not finish loading");
+            Assert.Single(errors);
+            Assert.Empty(cache.CanInvoke);
+            OperatorClientFixture.AssertNoWpfLoaded();
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Xml.Linq;
+using OCAdapter.OCService;
 using Ocularis;
 using Xunit;
 
@@ -98,6 +99,44 @@ namespace OCAdapter.Tests
         }
 
         [Fact]
+        public void NewBookmarkWithAQueuedFileIsQueuedAndHasNoCaseOrClassification()
+        {
+            OCBookmark bookmark = new OCBookmark();
+            bookmark.BookmarkFiles.Add(bookmark.NewBookmarkFile());
+
+            Assert.Equal(BookmarkStatuses.Queued, bookmark.Status);
+            Assert.Null(bookmark.CaseComment);
+            Assert.Null(bookmark.Classification);
+        }
+
+        [Fact]
+        public void DeletingASharedLayoutsMirrorLeavesTheSharedLayoutsPanes()
+        {
+            using (BaseSite site = new BaseSite())
+            {
+                // a shared layout with one pane, and its mirror in the group's tree (stored as ShareLayout stores it)
+                ViewPaneInfo[] panes = { new ViewPaneInfo { ViewPaneID = 400 } };
+                site.Data.ViewGroups.Add(new ViewGroupInfo { ID = 300, Name = "Shared", UserGroupID = -1, ViewGroupType = 5 });
+                site.Data.Views.Add(new ViewInfo { ViewID = 301, ViewName = "Lobby wall", ViewViewGroupID = 300, ViewPanes = panes });
+                site.Data.Views.Add(new ViewInfo { ViewID = 302, ViewName = "Lobby wall", ViewViewGroupID = 101, ViewParentSharedViewID = 301, ViewPanes = panes });
+
+                OCAdapter adapter = new OCAdapter();
+                Assert.Equal(LoginResult.Success, adapter.Login(site.Host, "operator", "secret", Authentication.Basic, TimeSpan.FromSeconds(10)));
+                try
+                {
+                    OCLayout.GetLayout(302).Delete();
+
+                    Assert.Equal("400", OCLayout.GetLayout(301).Viewports().Single().GetID());
+                    Assert.DoesNotContain(site.Data.Views, v => v.ViewID == 302);
+                }
+                finally
+                {
+                    adapter.Logout();
+                }
+            }
+        }
+
+        [Fact]
         public void UserRightsComeFromUserAndGroupMasks()
         {
             OCAdapter adapter = LogIn("operator", "secret");
@@ -110,6 +149,24 @@ namespace OCAdapter.Tests
                 Assert.False(rights.GetBoolPrivilegeValue("Donut", "PushVideo", true));            // refused to the user
                 Assert.True(rights.GetBoolPrivilegeValue("Exporting", "AllowExportVideo", false)); // allowed to the user
                 Assert.True(adapter.IsBookmarkingEnabled);
+            }
+            finally
+            {
+                adapter.Logout();
+            }
+        }
+
+        [Fact]
+        public void PrivilegeAskedByNameIsRefusedWhereTheMasksRefuseIt()
+        {
+            OCAdapter adapter = LogIn("operator", "secret");
+            try
+            {
+                IUserRights rights = adapter.UserRights();
+
+                Assert.False(rights.GetPrivilege("PushVideo"));       // refused to the user
+                Assert.False(rights.GetPrivilege("CreateBookmarks")); // as the group: refused
+                Assert.True(rights.GetPrivilege("AllowExportVideo")); // allowed to the user
             }
             finally
             {

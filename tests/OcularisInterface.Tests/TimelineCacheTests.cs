@@ -50,5 +50,31 @@ namespace OcularisInterface.Tests
             Assert.Same(blocks[0], cache.GetBlockAt(hourStart.AddMinutes(30)));
             Assert.Equal(1, fetches);
         }
+
+        [Fact]
+        public void AFailedFetchLetsTheHourBeFetchedAgain()
+        {
+            DateTime hourStart = new DateTime(2020, 3, 1, 10, 0, 0, DateTimeKind.Utc);
+            int fetches = 0;
+
+            TimelineCache cache = new TimelineCache((start, stop, hourID) =>
+            {
+                if (Interlocked.Increment(ref fetches) == 1)
+                    throw new TimeoutException("recorder not reachable");
+                return new TimelineBlock(start, stop, hourID) { _segments = new TimelineSegment[0] };
+            });
+
+            // The first fetch fails; a later call fetches the hour again and then finds it cached.
+            Stopwatch wait = Stopwatch.StartNew();
+            TimelineBlock block;
+            while ((block = cache.GetBlockAt(hourStart.AddMinutes(30))) == null)
+            {
+                Assert.True(wait.Elapsed < TimeSpan.FromSeconds(10), "the hour was not fetched again");
+                Thread.Sleep(10);
+            }
+
+            Assert.Equal(hourStart, block.StartTime);
+            Assert.Equal(2, fetches);
+        }
     }
 }

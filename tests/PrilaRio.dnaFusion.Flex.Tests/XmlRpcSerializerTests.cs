@@ -1,6 +1,9 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using PrilaRio.dnaFusion.Flex.V1;
 using PrilaRio.dnaFusion.Flex.XmlRpc;
@@ -65,6 +68,44 @@ namespace PrilaRio.dnaFusion.Flex.Tests
                 Assert.Equal("FlexV1_DNAFusion.MomentaryUnlockElevatorFloors: key flex-key, site 1, controller 2, elevator 3, floors 4,5", refused.FaultString);
                 server.Wait();
             }
+        }
+
+        public class XmlRpcTestPlace : RemObjects.SDK.Types.ComplexType
+        {
+            public int Site { get; set; }
+        }
+
+        public class XmlRpcTestDoor : RemObjects.SDK.Types.ComplexType
+        {
+            public XmlRpcTestPlace Place { get; set; }
+            public DateTime Opened { get; set; }
+            public string Name { get; set; }
+        }
+
+        [Fact]
+        public void ReadsBackAStructWithANestedStructAndADateWrittenWithAnotherTimeSeparator()
+        {
+            var door = new XmlRpcTestDoor { Place = new XmlRpcTestPlace { Site = 7 }, Opened = new DateTime(2024, 5, 3, 14, 25, 9), Name = "Front Door" };
+            var data = new MemoryStream();
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US") { DateTimeFormat = { TimeSeparator = "." } };
+            try
+            {
+                var response = new XmlRpcSerializer(XmlRpcType.Response, null);
+                response.Write("Result", door, typeof(XmlRpcTestDoor), StreamingFormat.Default);
+                response.WriteToStream(data);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            data.Position = 0;
+            var read = (XmlRpcTestDoor)new XmlRpcSerializer(data).Read("Result", typeof(XmlRpcTestDoor), StreamingFormat.Default);
+
+            Assert.Equal(7, read.Place.Site);
+            Assert.Equal(door.Opened, read.Opened);
+            Assert.Equal("Front Door", read.Name);
         }
     }
 }

@@ -196,5 +196,30 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging.Tests
             using (var response = Send(server.Url("downloadcompanion")))
                 Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
         }
+
+        [Fact]
+        public void CompanionDownloadServesTheInstallerWhileAnotherDownloadReadsIt()
+        {
+            var folder = Path.Combine(Path.GetDirectoryName(typeof(Flex.ServerChannels.ACustomDispatcher).Assembly.Location), "Companion");
+            var installer = Path.Combine(folder, "Flex API Companion Install.exe");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(installer, new byte[] { 1, 2, 3 });
+            try
+            {
+                // the installer is open for reading, as by a download still running
+                using (new FileStream(installer, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (var response = Send(server.Url("downloadcompanion")))
+                using (var body = new MemoryStream())
+                {
+                    response.GetResponseStream().CopyTo(body);
+                    Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                    Assert.Equal(new byte[] { 1, 2, 3 }, body.ToArray());
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -460,7 +460,7 @@ namespace PrilaRio.dnaFusion.Silverlight
             {
                 try
                 {
-                    if (service.EndRemoveAllAccessLevelsFromPersonnel(lAsyncResult))
+                    if (service.EndRemoveAllAccessLevelsFromCredential(lAsyncResult))
                     {
                         ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
                         {
@@ -476,7 +476,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error assigning access level.");
+                        }), null);
                 }
                 catch (Exception ex)
                 {
@@ -552,7 +555,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error copying access levels.");
+                        }), null);
                 }
                 catch (Exception ex)
                 {
@@ -709,7 +715,11 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error sending pending alarm.");
+                            ReloadAccessLevels();
+                        }), null);
                 }
                 catch (Exception ex)
                 {
@@ -746,7 +756,10 @@ namespace PrilaRio.dnaFusion.Silverlight
                 catch (System.Net.WebException ex)
                 {
                     if (ex.Status != System.Net.WebExceptionStatus.RequestCanceled)
-                        throw;
+                        ServiceContainer.Resolve<System.ComponentModel.ISynchronizeInvoke>().BeginInvoke((Action)(() =>
+                        {
+                            ServiceContainer.Resolve<Toast.Toast>().Error(ex.Message, "Error sending pending alarm.");
+                        }), null);
                 }
                 catch (Exception ex)
                 {

@@ -101,6 +101,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 		void Search()
 		{
 			IsBusy = true;
+			var token = cts.Token;
 
 			int pageSize = PageSize();
 			var service = new FlexV1();
@@ -112,10 +113,14 @@ namespace PrilaRio.dnaFusion.Silverlight
 					{
 						try
 						{
-							DNAPerson[] result = service.EndInstantSearch(lAsyncResult);
+							DNAPerson[] result = service.EndPagedInstantSearch(lAsyncResult);
 
                             ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
                             {
+                                if (token.IsCancellationRequested)
+                                {
+                                    return;
+                                }
                                 ItemsSource.AddRange(
                                     from p in result
                                     select new DNAPersonSearchModel(p)
@@ -129,16 +134,26 @@ namespace PrilaRio.dnaFusion.Silverlight
                                 IsBusy = false;
                             }), null);
                         }
-						catch
-						{ }
+						catch (Exception ex)
+						{
+							if (!token.IsCancellationRequested)
+							{
+								ExceptionHandling.LogAndDisplay(ex, () =>
+									{
+										IsBusy = false;
+									});
+							}
+						}
 					}
-				}, null, cts.Token);
+				}, null, token);
 		}
 
 		public void ManualSearch(string criteria)
 		{
 			this.criteria = criteria;
 			pageIndex = 1;
+			cts.Cancel();
+			cts = new CancellationTokenSource();
 			ItemsSource.Clear();
 			Search();
 		}
@@ -155,6 +170,7 @@ namespace PrilaRio.dnaFusion.Silverlight
 			{
 				pageIndex++;
 				loadMore.IsBusy = true;
+				var token = cts.Token;
 
 				int pageSize = PageSize();
 				var service = new FlexV1();
@@ -167,6 +183,11 @@ namespace PrilaRio.dnaFusion.Silverlight
                             DNAPerson[] result = service.EndPagedInstantSearch(lAsyncResult2);
                             ServiceContainer.Resolve<ISynchronizeInvoke>().BeginInvoke(new Action(() =>
                             {
+                                if (token.IsCancellationRequested)
+                                {
+                                    loadMore.IsBusy = false;
+                                    return;
+                                }
                                 result.ForEach(p => this.ItemsSource.Insert(this.ItemsSource.Count - 1, new DNAPersonSearchModel(p)));
                                 loadMore.IsBusy = false;
                                 if (result.Length < pageSize)

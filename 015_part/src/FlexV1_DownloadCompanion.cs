@@ -30,9 +30,9 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging
           {
             info.Context.Response.AddHeader("Content-Disposition", "attachment; filename=Flex API Companion Install.exe");
             info.Context.Response.ContentType = MimeExtensionHelper.GetMimeType(path);
-            using (var fileStrean = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (var fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-              fileStrean.WriteLargeStreamToResponse(info.Context.Response);
+              fileStream.WriteLargeStreamToResponse(info.Context.Response);
             }
           }
           else

@@ -13,10 +13,7 @@ namespace System
 		{
 			// convert binary array to image
 			var ms = new MemoryStream(self);
-			{
-				var image = System.Drawing.Image.FromStream(ms);
-				return image;
-			}
+			return System.Drawing.Image.FromStream(ms);
 		}
 
 		/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Web;
 using PrilaRio.dnaFusion.Flex.Common;
 using PrilaRio.dnaFusion.Flex.ServerChannels;
 using PrilaRio.dnaFusion.Library;
@@ -30,6 +31,21 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging
         Main.LogString("printed", printedStr);
         Main.LogString("Template", template);
         Main.LogString("UserAgent", info.Context.Request.UserAgent);
+
+        if (string.IsNullOrEmpty(apiKey))
+        {
+          info.Context.Response.StatusCode = (int)HttpStatusCode.Unauthorized;
+          info.Context.Response.StatusDescription = "Unauthorized: API key was not supplied";
+          return;
+        }
+        apiKey = HttpUtility.UrlDecode(apiKey).Replace(" ", "+");
+        IClientBase client = null;
+        if (!Singleton<ServiceManager>.Instance.CanInvoke(typeof(FlexV1_Badging), apiKey, "TemplatePackage", ref client))
+        {
+          info.Context.Response.StatusCode = (int)HttpStatusCode.Unauthorized;
+          info.Context.Response.StatusDescription = "Unauthorized - FlexPermission: FlexV1_Badging.TemplatePackage";
+          return;
+        }
 
         int credential;
         if (!int.TryParse(credStr, out credential)) return;

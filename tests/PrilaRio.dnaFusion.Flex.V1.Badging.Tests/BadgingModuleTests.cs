@@ -162,6 +162,13 @@ namespace PrilaRio.dnaFusion.Flex.V1.Badging.Tests
             TopLevelObject.Persons.Add(person);
             var printed = new DateTime(2026, 12, 10, 9, 30, 0);
 
+            using (var response = Send(server.Url("FlexV1_BadgeLastPrinted?credential=4711&printed=" + printed.Ticks + "&template=Visitor")))
+                Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+            using (var response = Send(server.Url("FlexV1_BadgeLastPrinted?ApiKey=unknown-key&credential=4711&printed=" + printed.Ticks + "&template=Visitor")))
+                Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+            Assert.NotEqual(printed, card.LastPrintDate);
+            Assert.Equal("Old", person.LastBadgeTemplate);
+
             using (var response = Send(server.Url("FlexV1_BadgeLastPrinted?ApiKey=" + FlexServerFixture.ApiKey + "&credential=4711&printed=" + printed.Ticks + "&template=Visitor")))
                 Assert.Equal(HttpStatusCode.OK, response.StatusCode);
 

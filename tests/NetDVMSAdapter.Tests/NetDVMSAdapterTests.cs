@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -135,6 +136,25 @@ namespace NetDVMSAdapter.Tests
             camera.SetPanTiltRelative(PTZRelativeDirection.Left);
             XElement pan = LastCommand("PTZMoveRelative").Descendants(Server + "movement").Single(m => (string)m.Element(Server + "name") == "pan");
             Assert.Equal("-1", (string)pan.Element(Server + "value"));
+
+            camera.SetPanTiltRelative(PTZRelativeDirection.UpLeft);
+            XElement[] upLeft = LastCommand("PTZMoveRelative").Descendants(Server + "movement").ToArray();
+            Assert.Equal("1", (string)upLeft.Single(m => (string)m.Element(Server + "name") == "tilt").Element(Server + "value"));
+            Assert.Equal("-1", (string)upLeft.Single(m => (string)m.Element(Server + "name") == "pan").Element(Server + "value"));
+
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                camera.SetZoomDirect(1500);
+                camera.SetPanTiltJoystick(-0.5f, 0f, 0f);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal("1.5", (string)LastCommand("PTZCenter").Element(Server + "zoom"));
+            Assert.Equal("0.5", (string)LastCommand("PTZMoveStart").Descendants(Server + "speed").First().Element(Server + "value"));
 
             camera.InvokePreset(1);
             Assert.Equal("Desk", (string)LastCommand("PTZMoveToPreset").Element(Server + "presetName"));

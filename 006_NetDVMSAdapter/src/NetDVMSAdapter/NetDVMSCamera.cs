@@ -5,6 +5,7 @@ using System.Text;
 using Ocularis;
 using System.Xml;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using ZaldaliaLogger;
 using System.Threading;
@@ -462,19 +463,19 @@ namespace NetDVMSAdapter
             sb.Append("<speed>");
             sb.Append("<name>pan</name>");
             sb.Append("<value>");
-            sb.Append(Math.Abs(x));
+            sb.Append(Math.Abs(x).ToString(CultureInfo.InvariantCulture));
             sb.Append("</value>");
             sb.Append("</speed>");
             sb.Append("<speed>");
             sb.Append("<name>tilt</name>");
             sb.Append("<value>");
-            sb.Append(Math.Abs(y));
+            sb.Append(Math.Abs(y).ToString(CultureInfo.InvariantCulture));
             sb.Append("</value>");
             sb.Append("</speed>");
             sb.Append("<speed>");
             sb.Append("<name>zoom</name>");
             sb.Append("<value>");
-            sb.Append(Math.Abs(z));
+            sb.Append(Math.Abs(z).ToString(CultureInfo.InvariantCulture));
             sb.Append("</value>");
             sb.Append("</speed>");
             sb.Append("</ptzArgs>");
@@ -518,7 +519,7 @@ namespace NetDVMSAdapter
                     break;
 
                 case PTZRelativeDirection.UpLeft:
-                    sb.Append(GetPTZRelativeDirString(-1, 01, 1, 01));
+                    sb.Append(GetPTZRelativeDirString(1, 01, -1, 01));
                     break;
 
                 case PTZRelativeDirection.DownLeft:
@@ -530,7 +531,7 @@ namespace NetDVMSAdapter
                     break;
 
                 case PTZRelativeDirection.DownRight:
-                    sb.Append(GetPTZRelativeDirString(1, 01, -1, 01));
+                    sb.Append(GetPTZRelativeDirString(-1, 01, 1, 01));
                     break;
             }
             sb.Append("<Normalized>false</Normalized>");
@@ -548,7 +549,7 @@ namespace NetDVMSAdapter
             sb.Append("<refHeight>1000</refHeight>");
             sb.Append("<centerX>500</centerX>");
             sb.Append("<centerY>500</centerY>");
-            sb.Append("<zoom>" + (((float)zoom) / 1000).ToString() + "</zoom>");
+            sb.Append("<zoom>" + (((float)zoom) / 1000).ToString(CultureInfo.InvariantCulture) + "</zoom>");
             m_parentAdapter.PostSoapRequest("PTZCenter", sb.ToString(), TimeSpan.FromSeconds(2));
         }
 
